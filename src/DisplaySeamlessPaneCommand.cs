@@ -1,0 +1,26 @@
+using System.Windows;
+
+using Rentadex.Lordalia.Interfaces;
+using Rentadex.BelriTia.Plc;
+
+namespace Rentadex.BelriTia.Revit
+{
+    #region Revit-eigene Kommandos
+
+    /// <summary>
+    /// Revit-specific command for the docked pane; it only passes the scripting root to the base
+    /// class.
+    /// </summary>
+    public class DisplaySeamlessPaneCommand : Command
+    {
+        #region Konstruktor
+
+        public DisplaySeamlessPaneCommand(ScriptingRootProxy _scriptingRoot)
+            : base(_scriptingRoot)
+        {
+        }
+        #endregion
+    }
+    #endregion
+
+}

@@ -1,0 +1,48 @@
+using Autodesk.Revit.UI;
+using System;
+using System.Runtime.InteropServices;
+
+namespace Rentadex.BelriTia.Revit
+{
+	public class EmbeddedSeamlessPane : SeamlessPane
+	{
+		public unsafe EmbeddedSeamlessPane(UIControlledApplication _app, Guid _paneGuid, string _title, SeamlessProcessAdapter* _process) : base(_app)
+		{
+			this.paneGuid = _paneGuid;
+			this.title = _title;
+			this.state = new EmbeddedSeamlessState();
+			this.process = _process;
+			// Dockable panes must be registered while the add-in starts up, so this constructor
+			// belongs in start-up code.
+			base.RevitUIControlledApplication.RegisterDockablePane(new DockablePaneId(this.paneGuid), this.title, new EmbeddedSeamlessPaneProvider(this.state));
+		}
+
+		/// <summary>
+		/// Outside the host thread this re-invokes itself through the helper; true only while a
+		/// document is active.
+		/// </summary>
+		[return: MarshalAs(UnmanagedType.U1)]
+		private bool IsAvailable()
+		{
+			bool invokeRequired = base.Helper.InvokeRequired;
+			bool flag;
+			if (invokeRequired)
+			{
+				flag = base.Helper.Invoke<bool>(this, "IsAvailable");
+			}
+			else
+			{
+				flag = (base.RevitUIApplication.ActiveUIDocument != null);
+			}
+			return flag;
+		}
+
+		private Guid paneGuid;
+
+		private string title;
+
+		private EmbeddedSeamlessState state;
+
+		private unsafe SeamlessProcessAdapter* process;
+	}
+}

@@ -1,0 +1,63 @@
+using System;
+
+namespace Rentadex.BelriTia.Revit
+{
+	public class EmbeddedSeamlessState
+	{
+		public EmbeddedSeamlessState()
+		{
+			this.control = null;
+			this.url = string.Empty;
+		}
+
+		public EmbeddedSeamlessBrowserControl Control
+		{
+			get
+			{
+				return this.control;
+			}
+			// Replacing the control overwrites the stored URL with the control's own, which is
+			// empty for a new control.
+			set
+			{
+				this.control = value;
+				string url;
+				bool flag = value != null;
+				if (flag)
+				{
+					url = value.Url;
+				}
+				else
+				{
+					url = string.Empty;
+				}
+				this.url = url;
+			}
+		}
+
+		public string Url
+		{
+			get
+			{
+				return this.url;
+			}
+			// The URL is stored even with no control yet; it is lower-cased and pushed to the
+			// control if one exists, and null throws.
+			set
+			{
+				string text = value.ToLowerInvariant();
+				this.url = text;
+				EmbeddedSeamlessBrowserControl embeddedSeamlessBrowserControl = this.control;
+				bool flag = embeddedSeamlessBrowserControl != null;
+				if (flag)
+				{
+					embeddedSeamlessBrowserControl.Url = text;
+				}
+			}
+		}
+
+		private EmbeddedSeamlessBrowserControl control;
+
+		private string url;
+	}
+}

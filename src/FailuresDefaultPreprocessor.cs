@@ -1,0 +1,11 @@
+using Autodesk.Revit.DB;
+
+namespace Rentadex.BelriTia.Revit
+{
+	/// <summary>
+	/// Failure preprocessor passed when committing transactions.
+	/// </summary>
+	public class FailuresDefaultPreprocessor : IFailuresPreprocessor
+	{
+	}
+}

@@ -1,0 +1,80 @@
+using System;
+using System.Windows.Forms;
+using Autodesk.Revit.DB;
+using Autodesk.Revit.UI;
+
+namespace Rentadex.BelriTia.Revit {
+	/// <summary>
+	/// This is the SDK plugin class. Using this class should BelriTia
+	/// be easily able to customize Revit on startup and shutdown.
+	/// </summary>
+	public partial class RevitPluginNet : IDisposable {
+		unsafe AppProxy* m_nativeHandle;
+		unsafe AppProxyCallbackImpl* m_callback;
+		private static RevitPluginNet m_instance = null;
+
+        /// <summary>
+        /// The application is rebound on every call, but the instance is created and initialized
+        /// only on the first. Later calls return the same instance.
+        /// </summary>
+        public static RevitPluginNet InitInstance(UIControlledApplication application) {
+			ApplicationContext.BindApplication(application);
+			if (m_instance == null) {
+				m_instance = new RevitPluginNet();
+				m_instance.Initialize();
+			}
+			return m_instance;
+		}
+		public static RevitPluginNet Instance() {
+			return m_instance;
+		}
+		/// <summary>
+		/// Deinitialize runs before the instance is dropped, and the application is unbound last.
+		/// Afterwards Instance() returns null.
+		/// </summary>
+		public static void Teardown() {
+			if (m_instance != null) {
+				m_instance.Deinitialize();
+				m_instance = null;
+			}
+			ApplicationContext.BindApplication(null);
+		}
+
+		unsafe private RevitPluginNet() {
+			m_nativeHandle = null;
+			m_callback = null;
+		}
+
+		unsafe private void Destruct() {
+			m_nativeHandle = null;
+		}
+
+		unsafe private void RelDestruct() {
+			m_nativeHandle = null;
+		}
+
+		public string Language {
+			get {
+				// Goes through ApplicationContext.App, so this works only while an application is
+				// bound.
+				return ApplicationContext.App.Language.ToString();
+			}
+		}
+
+		#region IDisposable Members
+		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
+		protected virtual void Dispose(bool disposing) {
+			if (disposing) {
+				Destruct();
+			} else { // if !disposing
+				RelDestruct();
+			} // if (disposing) ... else
+		}
+
+		public void Dispose() {
+			Dispose(true);
+			GC.SuppressFinalize(this);
+		}
+		#endregion
+	}
+} // namespace
