@@ -76,5 +76,13 @@ namespace Rentadex.BelriTia.Revit {
 		/// The current GUID of application domain/Revit API plugin assembly.
 		/// </summary>
 		public static Guid PluginGuid { get { return guid; } }
+		/// <summary>
+		/// Binds the application Revit hands to OnStartup/OnShutdown; null unbinds it.
+		/// </summary>
+		public static void BindApplication(UIControlledApplication application) { app = application; }
+		/// <summary>
+		/// Binds the application of the current Revit call; null unbinds it.
+		/// </summary>
+		public static void BindContext(UIApplication application) { context = application; }
 	}
 } // namespace

@@ -5,6 +5,19 @@ namespace Rentadex.BelriTia.Revit
 		protected ScriptingRootProxy scriptingRoot;
 		protected unsafe ZalroRioCadProxies.cadCommandC* command;
 
+		protected Command(ScriptingRootProxy scriptingRoot) : base(scriptingRoot.Helper)
+		{
+			this.scriptingRoot = scriptingRoot;
+		}
+
+		/// <summary>
+		/// The named value of the bound CAD command, or null when none is bound or it lacks the value.
+		/// </summary>
+		protected unsafe string GetCommandValue(string name)
+		{
+			return command == null ? null : ZalroRioCadProxies.cadCommandC.GetValue(command, name);
+		}
+
 		public abstract Command Clone();
 		public abstract int Execute();
 

@@ -75,5 +75,34 @@ namespace Rentadex.BelriTia.Revit {
         public static int GetDocument3dIntOption(m3dDocumentC* metaObject, string key) {
             return GetDocument3dIntOption(metaObject, key, 0);
         }
+
+        /// <summary>
+        /// Same parse rule as GetParamPartIntOption.
+        /// </summary>
+        public static int GetDocument2dIntOption(m2dDocumentC* metaObject, string key, int defaultValue) {
+            return ParseIntOption(key, () => GetStringCreationOption(metaObject, key, defaultValue.ToString(CultureInfo.InvariantCulture)));
+        }
+
+        public static int GetAsmIntOption(Assembly3d* metaObject, string key, int defaultValue) {
+            return ParseIntOption(key, () => GetStringCreationOption(metaObject, key, defaultValue.ToString(CultureInfo.InvariantCulture)));
+        }
+
+        public static int GetPartIntOption(m3dPartC* metaObject, string key, int defaultValue) {
+            return ParseIntOption(key, () => GetStringCreationOption(metaObject, key, defaultValue.ToString(CultureInfo.InvariantCulture)));
+        }
+
+        public static int GetDocument3dIntOption(m3dDocumentC* metaObject, string key, int defaultValue) {
+            return ParseIntOption(key, () => GetStringCreationOption(metaObject, key, defaultValue.ToString(CultureInfo.InvariantCulture)));
+        }
+
+        private static int ParseIntOption(string key, Func<string> read) {
+			string value_ = String.Empty;
+			try {
+                value_ = read();
+				return Int32.Parse(value_, CultureInfo.InvariantCulture);
+			} catch (Exception e) {
+				throw new Exception(String.Format("CreationOption Error. \nKey: {0}, \nType: System.Int32, \nValue: {1}", key, value_), e);
+			}
+        }
 	}
 } // namespace

@@ -5,9 +5,6 @@ using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 using Autodesk.Revit.UI.Selection;
 
-using Rentadex.Lordalia.Interfaces;
-using Rentadex.Lordalia.CADScripting;
-using Rentadex.BelriTia.Plc;
 
 namespace Rentadex.BelriTia.Revit
 {

@@ -1,7 +1,5 @@
 using System.Windows;
 
-using Rentadex.Lordalia.Interfaces;
-using Rentadex.BelriTia.Plc;
 
 namespace Rentadex.BelriTia.Revit
 {

@@ -48,6 +48,14 @@ namespace Rentadex.BelriTia.Revit
 			return value.path;
 		}
 
+		/// <summary>
+		/// A new path with the part appended after a separator.
+		/// </summary>
+		public FileSystemPath Append(string part)
+		{
+			return new FileSystemPath(Path.Combine(this.path, part ?? string.Empty));
+		}
+
 		public override string ToString()
 		{
 			return this.path;

@@ -407,6 +407,71 @@ namespace Rentadex.BelriTia.Revit
             ReleaseNativeResources();
         }
 
+		/// <summary>
+		/// The tab and its one panel; the Revit-own commands, ordered by class name, fill the
+		/// command slots, button i running GuiCommandExecute{i}.
+		/// </summary>
+		private void CreateRibbonTab()
+		{
+			string tabName = ApplicationContext.PluginName;
+			app.CreateRibbonTab(tabName);
+			RibbonPanel panel = app.CreateRibbonPanel(tabName, tabName);
+			panels[tabName] = panel;
+
+			List<Command> found = new List<Command>(Injector.InstantiateDerivers<Command, ScriptingRootProxy>(RevitPluginNet.Instance().ScriptingRoot));
+			found.Sort((left, right) => string.CompareOrdinal(left.GetType().Name, right.GetType().Name));
+			commands = found.GetRange(0, Math.Min(found.Count, CommandSlots));
+
+			string assemblyPath = Assembly.GetExecutingAssembly().Location;
+			string prefix = typeof(GuiManager).Namespace;
+			for(int i = 0; i < commands.Count; ++i)
+			{
+				string name = commands[i].GetType().Name;
+				PushButtonData data = new PushButtonData(name, name, assemblyPath, prefix + ".GuiCommandExecute" + i);
+				data.AvailabilityClassName = prefix + ".GuiCommandCanExecute" + i;
+				buttons[name] = (PushButton)panel.AddItem(data);
+			}
+		}
+
+		/// <summary>
+		/// Runs a clone of the command in the slot, so each run starts fresh.
+		/// </summary>
+		public int ExecuteCommand(int index)
+		{
+			if(!CanExecuteCommand(index))
+			{
+				return -1;
+			}
+			return commands[index].Clone().Execute();
+		}
+
+		public bool CanExecuteCommand(int index)
+		{
+			return !guiLocked && commands != null && index >= 0 && index < commands.Count;
+		}
+
+		/// <summary>
+		/// Frees the 72-byte adapter once; a second call finds null.
+		/// </summary>
+		private unsafe void ReleaseNativeResources()
+		{
+			GuiAdapter* released = adapter;
+			adapter = null;
+			if(released != null)
+			{
+				Module1.@delete(released, 72ul);
+			}
+		}
+
+		public void ShowAbortMessageBox(string message)
+		{
+			TaskDialog dialog = new TaskDialog(ApplicationContext.PluginName);
+			dialog.MainIcon = TaskDialogIcon.TaskDialogIconWarning;
+			dialog.MainInstruction = message;
+			dialog.CommonButtons = TaskDialogCommonButtons.Ok;
+			dialog.Show();
+		}
+
 		public bool IsLocked
 		{
 			get { return guiLocked; }
@@ -454,10 +519,27 @@ namespace Rentadex.BelriTia.Revit
 		private IDictionary<string, PushButton> buttons;
 		private bool guiLocked;
 		private unsafe GuiAdapter* adapter;
+		private List<Command> commands;
+		private const int CommandSlots = 40;
 	} // class GuiManager
 
 	public static class Injector
 	{
+		/// <summary>
+		/// The assembly's types; where some cannot load on this runtime, the ones that did.
+		/// </summary>
+		private static Type[] LoadableTypes()
+		{
+			try
+			{
+				return Assembly.GetExecutingAssembly().GetTypes();
+			}
+			catch(ReflectionTypeLoadException ex)
+			{
+				return Array.FindAll(ex.Types, t => t != null);
+			}
+		}
+
 		/// <summary>
 		/// Builds one instance of every type in this assembly that implements the interface
 		/// directly or inherited. Types without a public parameterless constructor, and any whose
@@ -468,7 +550,7 @@ namespace Rentadex.BelriTia.Revit
 			IList<TInterfaceType> result = new List<TInterfaceType>();
 			Type interfaceType = typeof(TInterfaceType);
 
-			Type[] allTypes = Assembly.GetExecutingAssembly().GetTypes();
+			Type[] allTypes = LoadableTypes();
 			for(int i = 0; i < allTypes.Length; ++i)
 			{
 				Type t = allTypes[i];
@@ -505,7 +587,7 @@ namespace Rentadex.BelriTia.Revit
 			IList<TBaseType> result = new List<TBaseType>();
 			Type baseType = typeof(TBaseType);
 
-			Type[] allTypes = Assembly.GetExecutingAssembly().GetTypes();
+			Type[] allTypes = LoadableTypes();
 			for(int i = 0; i < allTypes.Length; ++i)
 			{
 				Type t = allTypes[i];
@@ -534,7 +616,7 @@ namespace Rentadex.BelriTia.Revit
 			IList<TBaseType> result = new List<TBaseType>();
 			Type baseType = typeof(TBaseType);
 
-			Type[] allTypes = Assembly.GetExecutingAssembly().GetTypes();
+			Type[] allTypes = LoadableTypes();
 			for(int i = 0; i < allTypes.Length; ++i)
 			{
 				Type t = allTypes[i];
@@ -609,6 +691,27 @@ namespace Rentadex.BelriTia.Revit
             ReleaseAdapter();
         }
 
+		/// <summary>
+		/// The progress shows on the console, as the host has no progress bar.
+		/// </summary>
+		public override void SetMessage(string message)
+		{
+			Console.WriteLine(message);
+		}
+
+		public override void SetRange(double minValue, double maxValue)
+		{
+			this.minValue = minValue;
+			this.maxValue = maxValue;
+		}
+
+		public override void SetRange(double value)
+		{
+			Console.WriteLine("{0:0}%", maxValue > minValue ? 100.0 * (value - minValue) / (maxValue - minValue) : 100.0);
+		}
+
+		private double minValue;
+		private double maxValue;
 		private unsafe ProgressAdapter* adapter;
 	} // class InteractiveProgressItem
 
@@ -783,6 +886,24 @@ namespace Rentadex.BelriTia.Revit
 			}
 		}
 
+		/// <summary>
+		/// The MatClass value reads "SystemName;Setter[;Converter[;ConverterArgument]]".
+		/// </summary>
+		private static MaterialParameterDesc CreateParameter(string name)
+		{
+			string[] parts = ConfigurationUtils.GetGlobalOption("MatClass", name, string.Empty).Split(';');
+			MaterialParameterDesc result = new MaterialParameterDesc(name, parts[0], parts.Length > 1 ? parts[1] : string.Empty);
+			if(parts.Length > 2)
+			{
+				result.Converter = parts[2];
+			}
+			if(parts.Length > 3)
+			{
+				result.ConverterArgument = parts[3];
+			}
+			return result;
+		}
+
 		private static IList<MaterialParameterDesc> parameters;
 	} // class MaterialParameters
 
@@ -840,6 +961,14 @@ namespace Rentadex.BelriTia.Revit
         public DrawingFailuresPreprocessor(DrawingContext _target)
         {
             target = _target;
+        }
+
+        /// <summary>
+        /// Warnings are dropped; any failure left rolls the drawing's transaction back.
+        /// </summary>
+        public virtual FailureProcessingResult PreprocessFailures(FailuresAccessor accessor)
+        {
+            return TransactionUtils.CreateFailuresDefaultPreprocessor().PreprocessFailures(accessor);
         }
 
         private DrawingContext target;

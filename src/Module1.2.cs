@@ -264,13 +264,6 @@ internal unsafe partial class Module1
         szn((mzIDispatchC*)a);
     }
 
-    internal static void ReleaseProgressAdapter(global::Rentadex.BelriTia.Revit.ProgressAdapter* a)
-    {
-        // The adapter is released through its mzIDispatchC base, in the same way as
-        // ReleaseCadProgress.
-        szn((mzIDispatchC*)a);
-    }
-
     [SecuritySafeCritical]
     internal static global::Rentadex.BelriTia.Revit.ApplicationWindowProxy GetApplicationWindow(blf* a)
     {

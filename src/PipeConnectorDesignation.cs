@@ -5,6 +5,6 @@ namespace Rentadex.BelriTia.Revit
     /// <summary>
     /// Members take implicit values 0, 1, 2; inserting or reordering changes any value cast to int.
     /// </summary>
-    System, Supply, Return
+    System, Supply, Return, DRAIN, FIRE, HOSEPIPE
   }
 }

@@ -45,5 +45,15 @@ namespace Rentadex.BelriTia.Revit {
 				base.Dispose(false);
 			}
 		}
+
+		/// <summary>
+		/// A batch run shows no progress.
+		/// </summary>
+		public override void SetMessage(string message) {
+		}
+		public override void SetRange(double minValue, double maxValue) {
+		}
+		public override void SetRange(double value) {
+		}
 	}
 } // namespace

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows;
 
-using Rentadex.Lordalia.Interfaces;
-using Rentadex.BelriTia.Plc;
 using Autodesk.Revit.DB;
 
 namespace Rentadex.BelriTia.Revit

@@ -40,6 +40,42 @@ namespace Rentadex.BelriTia.Revit {
 			ApplicationContext.BindApplication(null);
 		}
 
+		/// <summary>
+		/// Drops the instance without running Deinitialize; the scripting root calls it when disposed.
+		/// </summary>
+		public static void DestroyInstance() {
+			RevitPluginNet instance = m_instance;
+			m_instance = null;
+			if (instance != null) {
+				instance.Dispose();
+			}
+		}
+
+		public ScriptingRootProxy ScriptingRoot {
+			get {
+				return m_scriptingRoot;
+			}
+		}
+
+		private void Initialize() {
+			TypeConversionUtils.AddTypeConversions(Injector.InstantiateImplementors<TypeConversion>());
+			m_scriptingRoot = new ScriptingRootProxy(ApplicationContext.UIApp);
+			GuiManager.InitInstance(ApplicationContext.UIApp);
+			DialogPromptManager.InitInstance(ApplicationContext.UIApp, ApplicationContext.PluginGuid, ApplicationContext.PluginName);
+		}
+
+		private void Deinitialize() {
+			DialogPromptManager.Teardown();
+			GuiManager.Teardown();
+			ScriptingRootProxy root = m_scriptingRoot;
+			m_scriptingRoot = null;
+			if (root != null) {
+				root.Dispose();
+			}
+		}
+
+		private ScriptingRootProxy m_scriptingRoot;
+
 		unsafe private RevitPluginNet() {
 			m_nativeHandle = null;
 			m_callback = null;

@@ -3,8 +3,6 @@ using System.Windows;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 
-using Rentadex.Lordalia.Interfaces;
-using Rentadex.BelriTia.Plc;
 
 namespace Rentadex.BelriTia.Revit
 {

@@ -6,6 +6,13 @@ namespace Rentadex.BelriTia.Revit
 {
 	public partial class ScriptingRootProxy : ContextObject, IDisposable
 	{
+		/// <summary>
+		/// Makes its own InvokeHelper, so it must be created at start-up.
+		/// </summary>
+		public ScriptingRootProxy(UIControlledApplication application) : base(application)
+		{
+		}
+
 		private void DisposeManaged()
 		{
 			RevitPluginNet.DestroyInstance();

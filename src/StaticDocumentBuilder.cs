@@ -15,12 +15,12 @@ namespace Rentadex.BelriTia.Revit
 		{
 		}
 
-		protected abstract unsafe StaticDocumentContext CreateCreationContext(ZalroRioCadProxies.m3dDocumentC* pMetaDocument);
-		protected abstract unsafe void CreateTargetDocument(StaticDocumentContext context, ZalroRioCadProxies.m3dDocumentC* pMetaDocument);
-		protected abstract unsafe void ConfigureReferencePlanes(StaticDocumentContext context, ZalroRioCadProxies.m3dDocumentC* pMetaDocument);
-		protected abstract unsafe void ConfigureAttachmentPlane(StaticDocumentContext context, ZalroRioCadProxies.m3dDocumentC* pMetaDocument);
-		protected abstract unsafe void CalculateContentPosition(StaticDocumentContext context, ZalroRioCadProxies.m3dDocumentC* pMetaDocument);
-		protected abstract unsafe void CreateContents(StaticDocumentContext context, ZalroRioCadProxies.m3dDocumentC* pMetaDocument);
+		protected abstract unsafe StaticDocumentContext CreateCreationContext(m3dDocumentC* pMetaDocument);
+		protected abstract unsafe void CreateTargetDocument(StaticDocumentContext context, m3dDocumentC* pMetaDocument);
+		protected abstract unsafe void ConfigureReferencePlanes(StaticDocumentContext context, m3dDocumentC* pMetaDocument);
+		protected abstract unsafe void ConfigureAttachmentPlane(StaticDocumentContext context, m3dDocumentC* pMetaDocument);
+		protected abstract unsafe void CalculateContentPosition(StaticDocumentContext context, m3dDocumentC* pMetaDocument);
+		protected abstract unsafe void CreateContents(StaticDocumentContext context, m3dDocumentC* pMetaDocument);
 		/// <summary>
 		/// Subclasses decide how the member symbol is placed from the offset and the member
 		/// transform.

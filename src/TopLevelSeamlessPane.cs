@@ -4,9 +4,6 @@ using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using Microsoft.CSharp;
 
-using Rentadex.Lordalia.Interfaces;
-using Rentadex.Lordalia.CADScripting;
-using Rentadex.BelriTia.Plc;
 
 namespace Rentadex.BelriTia.Revit
 {
