@@ -18,6 +18,20 @@ namespace Rentadex.BelriTia.Revit
         {
         }
         #endregion
+
+        public override Command Clone()
+        {
+            return new DisplaySeamlessPaneCommand(scriptingRoot);
+        }
+
+        /// <summary>
+        /// Opens the seamless pane.
+        /// </summary>
+        public override int Execute()
+        {
+            SeamlessManager.Instance().OpenSeamless();
+            return 0;
+        }
     }
     #endregion
 

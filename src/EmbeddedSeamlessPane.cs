@@ -1,6 +1,7 @@
 using Autodesk.Revit.UI;
 using System;
 using System.Runtime.InteropServices;
+using ZalroRioCadProxies;
 
 namespace Rentadex.BelriTia.Revit
 {
@@ -15,6 +16,28 @@ namespace Rentadex.BelriTia.Revit
 			// Dockable panes must be registered while the add-in starts up, so this constructor
 			// belongs in start-up code.
 			base.RevitUIControlledApplication.RegisterDockablePane(new DockablePaneId(this.paneGuid), this.title, new EmbeddedSeamlessPaneProvider(this.state));
+		}
+
+		/// <summary>
+		/// Shows the dockable pane while a document is active.
+		/// </summary>
+		public override void Open()
+		{
+			bool flag = this.IsAvailable();
+			if (flag)
+			{
+				base.RevitUIControlledApplication.GetDockablePane(new DockablePaneId(this.paneGuid)).Show();
+			}
+		}
+
+		public override void Close()
+		{
+			DockablePaneId paneId = new DockablePaneId(this.paneGuid);
+			bool flag = DockablePane.PaneExists(paneId);
+			if (flag)
+			{
+				base.RevitUIControlledApplication.GetDockablePane(paneId).Hide();
+			}
 		}
 
 		/// <summary>

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using Autodesk.Revit.UI;
-using Autodesk.Revit.UI.Events;
 using IfRevitShared;
 
 namespace Rentadex.BelriTia.Revit

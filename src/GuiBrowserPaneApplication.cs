@@ -6,7 +6,6 @@ using System.Runtime.Remoting;
 using System.Runtime.Remoting.Channels;
 using System.Runtime.Remoting.Channels.Ipc;
 using Autodesk.Revit.UI;
-using Autodesk.Revit.UI.Events;
 using IfRevitShared;
 
 namespace Rentadex.BelriTia.Revit

@@ -400,6 +400,17 @@ namespace Rentadex.BelriTia.Revit
 			// The ribbon tab is built only after panels, buttons and adapter exist, since building
 			// it fills those dictionaries and may reach the adapter.
 			CreateRibbonTab();
+
+			// The browser pane registers only here, at start-up. A pane whose helper could not start
+			// stays unregistered and reports itself unavailable when opened; the add-in still starts.
+			browserPane = new GuiBrowserPane(app, Guid.NewGuid(), ApplicationContext.PluginName + " Browser");
+			try
+			{
+				browserPane.Initialize();
+			}
+			catch(Exception)
+			{
+			}
 		}
 
 		private void DisposeManaged()
@@ -451,10 +462,35 @@ namespace Rentadex.BelriTia.Revit
 		}
 
 		/// <summary>
-		/// Frees the 72-byte adapter once; a second call finds null.
+		/// Opens the browser pane; true when it is open afterwards.
+		/// </summary>
+		public bool BrowserPaneOpen()
+		{
+			browserPane.Open();
+			return browserPane.IsOpen();
+		}
+
+		public void BrowserPaneClose()
+		{
+			browserPane.Close();
+		}
+
+		public void BrowserNavigate(string url)
+		{
+			browserPane.Navigate(url);
+		}
+
+		/// <summary>
+		/// Ends the browser pane and frees the 72-byte adapter once; a second call finds null.
 		/// </summary>
 		private unsafe void ReleaseNativeResources()
 		{
+			GuiBrowserPane pane = browserPane;
+			browserPane = null;
+			if(pane != null)
+			{
+				pane.Deinitialize();
+			}
 			GuiAdapter* released = adapter;
 			adapter = null;
 			if(released != null)
@@ -519,6 +555,7 @@ namespace Rentadex.BelriTia.Revit
 		private IDictionary<string, PushButton> buttons;
 		private bool guiLocked;
 		private unsafe GuiAdapter* adapter;
+		private GuiBrowserPane browserPane;
 		private List<Command> commands;
 		private const int CommandSlots = 40;
 	} // class GuiManager

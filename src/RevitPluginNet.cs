@@ -61,11 +61,13 @@ namespace Rentadex.BelriTia.Revit {
 			TypeConversionUtils.AddTypeConversions(Injector.InstantiateImplementors<TypeConversion>());
 			m_scriptingRoot = new ScriptingRootProxy(ApplicationContext.UIApp);
 			GuiManager.InitInstance(ApplicationContext.UIApp);
+			SeamlessManager.InitInstance(ApplicationContext.UIApp, ApplicationContext.PluginGuid, ApplicationContext.PluginName);
 			DialogPromptManager.InitInstance(ApplicationContext.UIApp, ApplicationContext.PluginGuid, ApplicationContext.PluginName);
 		}
 
 		private void Deinitialize() {
 			DialogPromptManager.Teardown();
+			SeamlessManager.Teardown();
 			GuiManager.Teardown();
 			ScriptingRootProxy root = m_scriptingRoot;
 			m_scriptingRoot = null;

@@ -114,6 +114,14 @@ namespace Rentadex.BelriTia.Revit
 			return pane != null;
 		}
 
+		/// <summary>
+		/// Opens the pane made at start-up.
+		/// </summary>
+		public void OpenSeamless()
+		{
+			pane.Open();
+		}
+
 		protected virtual void Dispose(bool disposing)
 		{
 			if (disposing)

@@ -3,6 +3,7 @@ using System.Drawing.Imaging;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using Microsoft.CSharp;
+using Autodesk.Revit.UI;
 
 
 namespace Rentadex.BelriTia.Revit
@@ -18,6 +19,23 @@ namespace Rentadex.BelriTia.Revit
         private string title;
 
         private unsafe TopLevelSeamlessPaneAdapter* handle;
+
+        public unsafe TopLevelSeamlessPane(UIControlledApplication _app, Guid _paneGuid, string _title, ZalroRioCadProxies.SeamlessProcessAdapter* _process) : base(_app)
+        {
+            this.paneGuid = _paneGuid;
+            this.title = _title;
+            this.handle = TopLevelSeamlessPaneAdapter.New(_process);
+        }
+
+        public override unsafe void Open()
+        {
+            this.handle->Show(this.title);
+        }
+
+        public override unsafe void Close()
+        {
+            this.handle->Hide();
+        }
 
         private void DisposeResources()
         {
@@ -60,5 +78,7 @@ namespace Rentadex.BelriTia.Revit
             // Disposal has already freed the handle, so no finalizer needs to run afterwards.
             GC.SuppressFinalize(this);
         }
+
+        ~TopLevelSeamlessPane() { Dispose(false); }
     }
 }

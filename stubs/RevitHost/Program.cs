@@ -40,6 +40,7 @@ internal static class Program
 				IList<RibbonItem> items = panel.GetItems();
 				for (int i = 0; i < items.Count; ++i) Console.WriteLine("  [" + i + "] " + items[i].ItemText + " -> " + ((PushButton)items[i]).ClassName);
 			}
+		foreach (DockablePane pane in DockablePane.Registered) Console.WriteLine("Dockable pane '" + pane.Title + "' registered");
 
 		int result = 0;
 		for (int i = 1; i < rest.Count; ++i)
@@ -92,7 +93,7 @@ internal static class Program
 	/// command carrying the values and invokes Execute through the command's helper, while this thread serves
 	/// the external event.
 	/// </summary>
-	private static void Run(string className, Dictionary<string, string> values)
+	private static unsafe void Run(string className, Dictionary<string, string> values)
 	{
 		Console.WriteLine("run " + className + " " + string.Join(" ", values.Select(kv => kv.Key + "=" + kv.Value)));
 		Type pluginType = addin.GetType("Rentadex.BelriTia.Revit.RevitPluginNet", true);
@@ -106,7 +107,7 @@ internal static class Program
 			try
 			{
 				object command = Activator.CreateInstance(commandType, root);
-				object bound = cadCommand.GetMethod("Create").Invoke(null, new object[] { values });
+				object bound = new IntPtr(Pointer.Unbox(cadCommand.GetMethod("Create").Invoke(null, new object[] { values })));
 				commandType.GetMethod("BindCommand").Invoke(command, new[] { bound });
 				object helper = commandType.GetProperty("Helper").GetValue(command);
 				MethodInfo invoke = helper.GetType().GetMethods().First(m => m.Name == "Invoke" && m.GetGenericArguments().Length == 1).MakeGenericMethod(typeof(int));
