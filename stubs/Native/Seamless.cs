@@ -10,7 +10,7 @@ namespace ZalroRioCadProxies
 	{
 		private long running;
 
-		/// <summary>Seamless processes started and not yet shut down.</summary>
+		/// <summary>Seamless processes started less shutdowns.</summary>
 		internal static int Running;
 
 		internal static SeamlessProcessAdapter* @new(ulong size) => (SeamlessProcessAdapter*)Module1.@new(size);
@@ -22,13 +22,16 @@ namespace ZalroRioCadProxies
 			return memory;
 		}
 
+		/// <summary>Each call stops the process once more, so a second shutdown of one process shows in Running.</summary>
 		internal static void Shutdown(SeamlessProcessAdapter* process)
 		{
-			if (process->running != 0) --Running;
+			--Running;
 			process->running = 0;
 		}
 
-		internal static void Destruct(SeamlessProcessAdapter* process) => Shutdown(process);
+		internal static void Destruct(SeamlessProcessAdapter* process)
+		{
+		}
 
 		internal static void delete(SeamlessProcessAdapter* process, ulong size) => Module1.delete(process, size);
 	}
