@@ -134,7 +134,7 @@ namespace Autodesk.Revit.DB
 	}
 
 	/// <summary>The family document's parameters and types; the current type's values change through Set.</summary>
-	public class FamilyManager
+	public partial class FamilyManager
 	{
 		private readonly Document document;
 		private readonly List<FamilyParameter> parameters = new List<FamilyParameter>();
