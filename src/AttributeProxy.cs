@@ -12,6 +12,30 @@ namespace Rentadex.BelriTia.Revit
     protected ScriptingRootProxy scriptingRoot;
     protected Document document;
 
+    public enum AttributeTypes
+    {
+      Other
+    }
+
+    public enum AttributeClasses
+    {
+      Constant
+    }
+
+    protected AttributeProxy(ScriptingRootProxy _scriptingRoot, Document _document) : base(_scriptingRoot.Helper)
+    {
+      scriptingRoot = _scriptingRoot;
+      document = _document;
+    }
+
+    /// <summary>
+    /// Attributes sort by name, ordinal.
+    /// </summary>
+    public int CompareTo(AttributeProxy other)
+    {
+      return String.CompareOrdinal(GetName(), other.GetName());
+    }
+
     public abstract bool IsValid();
     public abstract String GetName();
     public abstract IList<AttributeProxy> GetAttributes();

@@ -257,6 +257,23 @@ namespace Rentadex.BelriTia.Revit {
 				connectorTypes.Add(newConnectorTypeDesc);
 			}
 		}
+
+		/// <summary>
+		/// The CPClassMapping value reads "Class;SystemType[;Classification]"; missing parts keep
+		/// the defaults of ConnectorTypeDesc.
+		/// </summary>
+		private static ConnectorTypeDesc CreateConnectorType(string name) {
+			string[] parts = ConfigurationUtils.GetGlobalOption("CPClassMapping", name, string.Empty).Split(';');
+			ConnectorTypeDesc result = new ConnectorTypeDesc(name);
+			result.Class = parts[0];
+			if (parts.Length > 1) {
+				result.SystemType = parts[1];
+			}
+			if (parts.Length > 2) {
+				result.Classification = parts[2];
+			}
+			return result;
+		}
 	} // class ConnectorTypes
 	#endregion ConnectorTypes
 } // namespace [Rentadex.BelriTia.Revit]

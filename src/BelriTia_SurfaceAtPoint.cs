@@ -1,7 +1,8 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 
 using Autodesk.Revit.DB;
-using Autodesk.Revit.DB.Structure;
 
 namespace Rentadex.BelriTia.Revit {
 	#region [class] SurfaceAtPointDetector
@@ -142,6 +143,20 @@ namespace Rentadex.BelriTia.Revit {
 			// resolved means that all warnings are resolved/deleted by explicit
 			// failures accessor calls.
 			args.SetProcessingResult(FailureProcessingResult.ProceedWithCommit);
+		}
+
+		/// <summary>
+		/// All reference planes of the document.
+		/// </summary>
+		public static IList<ReferencePlane> ListReferencePlanes(Document document) {
+			return new FilteredElementCollector(document).OfClass(typeof(ReferencePlane)).Cast<ReferencePlane>().ToList();
+		}
+
+		/// <summary>
+		/// The first 3D view that is not a template, or null if the document has none.
+		/// </summary>
+		public static View3D Get3DView(Document document) {
+			return new FilteredElementCollector(document).OfClass(typeof(View3D)).Cast<View3D>().FirstOrDefault(view => !view.IsTemplate);
 		}
 	}
 	#endregion DocumentUtils

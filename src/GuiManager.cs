@@ -795,6 +795,26 @@ namespace Rentadex.BelriTia.Revit
 			}
 		}
 
+		/// <summary>
+		/// Paints the face of the element with the material in a transaction of its own; a failure
+		/// rolls it back.
+		/// </summary>
+		public static void SetMaterial(Document document, Element element, Face face, Material material)
+		{
+			Transaction t = TransactionUtils.CreateDefaultTransaction("SetMaterial", document, null);
+			try
+			{
+				t.Start();
+				document.Paint(element.Id, face, material.Id);
+				t.Commit();
+			}
+			catch(Exception)
+			{
+				t.RollBack();
+				throw;
+			}
+		}
+
 		private static Asset templateAsset = null;
 	} // class MaterialUtils
 

@@ -1,6 +1,6 @@
 using Autodesk.Revit.DB;
-using Autodesk.Revit.DB.Structure;
 using System;
+using System.Globalization;
 
 namespace Rentadex.BelriTia.Revit
 {
@@ -10,5 +10,21 @@ namespace Rentadex.BelriTia.Revit
     /// Unit name of the incoming value.
     /// </summary>
     private String sourceUnit;
+
+    public MaterialInternalUnitsValueConverter(String _sourceUnit)
+    {
+      sourceUnit = _sourceUnit;
+    }
+
+    /// <summary>
+    /// sourceUnit names a DisplayUnitType (e.g. DUT_MILLIMETERS); the number is read and written
+    /// culture-invariant.
+    /// </summary>
+    public override string Convert(Document document, string orgValue)
+    {
+      DisplayUnitType unit = (DisplayUnitType)Enum.Parse(typeof(DisplayUnitType), sourceUnit);
+      double value = UnitUtils.ConvertToInternalUnits(Double.Parse(orgValue, CultureInfo.InvariantCulture), unit);
+      return value.ToString("R", CultureInfo.InvariantCulture);
+    }
   }
 }

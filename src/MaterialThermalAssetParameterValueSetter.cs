@@ -1,6 +1,7 @@
 using Autodesk.Revit.DB;
-using Autodesk.Revit.DB.Structure;
 using System;
+using System.Globalization;
+using System.Reflection;
 
 
 namespace Rentadex.BelriTia.Revit
@@ -11,5 +12,21 @@ namespace Rentadex.BelriTia.Revit
     /// Name looked up on the thermal asset.
     /// </summary>
     private String name;
+
+    public MaterialThermalAssetParameterValueSetter(String _name)
+    {
+      name = _name;
+    }
+
+    /// <summary>
+    /// Changes a copy of the thermal asset and stores it back on its property set.
+    /// </summary>
+    public override void SetValue(MaterialContext context, string value)
+    {
+      ThermalAsset asset = context.ThermalAsset.GetThermalAsset();
+      PropertyInfo property = typeof(ThermalAsset).GetProperty(name);
+      property.SetValue(asset, Convert.ChangeType(value, property.PropertyType, CultureInfo.InvariantCulture));
+      context.ThermalAsset.SetThermalAsset(asset);
+    }
   }
 }

@@ -184,7 +184,7 @@ namespace Rentadex.BelriTia.Revit
                 Autodesk.Revit.DB.BuiltInParameterGroup.PG_GENERAL,
                 Autodesk.Revit.DB.ParameterType.Length, false);
             // Sets a starting length of 100 in Revit internal units, which are feet.
-            document.FamilyManager.Set(p, 100);
+            document.FamilyManager.Set(p, 100.0);
 
             ControlParameters.Add(name, p);
 

@@ -2,8 +2,6 @@ using System;
 
 
 using Autodesk.Revit.DB;
-using Autodesk.Revit.DB.Structure;
-using Autodesk.Revit.DB.ExtensibleStorage;
 
 namespace Rentadex.BelriTia.Revit
 {

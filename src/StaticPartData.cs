@@ -60,6 +60,11 @@ namespace Rentadex.BelriTia.Revit
 			imports.Add(element);
 		}
 
+		public void Merge()
+		{
+			MergeAllPrimitives();
+		}
+
 		/// <summary>
 		/// Drains the queue in insertion order. Each solid starts a new combination. Each void is
 		/// merged into every combination gathered so far, so it only cuts solids queued before it.
@@ -184,6 +189,14 @@ namespace Rentadex.BelriTia.Revit
 		}
 
 		public void AddError()
+		{
+			errors++;
+		}
+
+		/// <summary>
+		/// Counts like AddError(); the failure text is not kept.
+		/// </summary>
+		public void AddError(string message)
 		{
 			errors++;
 		}

@@ -4,6 +4,11 @@ namespace Rentadex.BelriTia.Revit
   {
     protected ScriptingRootProxy scriptingRoot;
 
+    protected WindowProxy(ScriptingRootProxy _scriptingRoot) : base(_scriptingRoot.Helper)
+    {
+      scriptingRoot = _scriptingRoot;
+    }
+
     /// <summary>
     /// Actions report an int result instead of throwing.
     /// </summary>
