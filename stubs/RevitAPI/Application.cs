@@ -39,6 +39,7 @@ namespace Autodesk.Revit.ApplicationServices
 			if (open != null) return open;
 			if (!System.IO.File.Exists(fileName)) throw new Autodesk.Revit.Exceptions.FileNotFoundException("The file " + fileName + " does not exist.");
 			Document document = new Document(this, fileName, fileName.EndsWith(".rfa", StringComparison.OrdinalIgnoreCase));
+			if (document.IsFamilyDocument) document.ReadFamilyFile();
 			documents.Add(document);
 			return document;
 		}

@@ -92,7 +92,7 @@ internal static class Program
 	/// command carrying the values and invokes Execute through the command's helper, while this thread serves
 	/// the external event.
 	/// </summary>
-	private static void Run(string className, Dictionary<string, string> values)
+	private static unsafe void Run(string className, Dictionary<string, string> values)
 	{
 		Console.WriteLine("run " + className + " " + string.Join(" ", values.Select(kv => kv.Key + "=" + kv.Value)));
 		Type pluginType = addin.GetType("Rentadex.BelriTia.Revit.RevitPluginNet", true);
@@ -106,7 +106,7 @@ internal static class Program
 			try
 			{
 				object command = Activator.CreateInstance(commandType, root);
-				object bound = cadCommand.GetMethod("Create").Invoke(null, new object[] { values });
+				object bound = new IntPtr(Pointer.Unbox(cadCommand.GetMethod("Create").Invoke(null, new object[] { values })));
 				commandType.GetMethod("BindCommand").Invoke(command, new[] { bound });
 				object helper = commandType.GetProperty("Helper").GetValue(command);
 				MethodInfo invoke = helper.GetType().GetMethods().First(m => m.Name == "Invoke" && m.GetGenericArguments().Length == 1).MakeGenericMethod(typeof(int));
