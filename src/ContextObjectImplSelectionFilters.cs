@@ -1,4 +1,6 @@
+using System;
 using System.Drawing.Imaging;
+using System.Linq;
 using System.Runtime.InteropServices;
 using Microsoft.CSharp;
 using Autodesk.Revit.DB;
@@ -36,6 +38,24 @@ namespace Rentadex.BelriTia.Revit
             return false;
         }
         #endregion
+
+        #region Query-Methoden
+        /// <summary>
+        /// The user picks elements in the active document with this filter; their ids come back
+        /// separated by ';', an empty text when the pick is cancelled.
+        /// </summary>
+        public override string Execute(IntPtr queryPtr, IntPtr userDataPtr)
+        {
+            try
+            {
+                return string.Join(";", RevitUIApplication.ActiveUIDocument.Selection.PickObjects(ObjectType.Element, this).Select(r => r.ElementId.IntegerValue));
+            }
+            catch (Autodesk.Revit.Exceptions.OperationCanceledException)
+            {
+                return string.Empty;
+            }
+        }
+        #endregion
     }
 
     /// <summary>
@@ -62,6 +82,24 @@ namespace Rentadex.BelriTia.Revit
         public virtual bool AllowReference(Reference reference, XYZ position)
         {
             return false;
+        }
+        #endregion
+
+        #region Query-Methoden
+        /// <summary>
+        /// The user picks elements in the active document with this filter; their ids come back
+        /// separated by ';', an empty text when the pick is cancelled.
+        /// </summary>
+        public override string Execute(IntPtr queryPtr, IntPtr userDataPtr)
+        {
+            try
+            {
+                return string.Join(";", RevitUIApplication.ActiveUIDocument.Selection.PickObjects(ObjectType.Element, this).Select(r => r.ElementId.IntegerValue));
+            }
+            catch (Autodesk.Revit.Exceptions.OperationCanceledException)
+            {
+                return string.Empty;
+            }
         }
         #endregion
     }

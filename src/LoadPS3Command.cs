@@ -1,3 +1,5 @@
+using System;
+using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 
 namespace Rentadex.BelriTia.Revit
@@ -10,6 +12,41 @@ namespace Rentadex.BelriTia.Revit
 		public LoadPS3Command(ScriptingRootProxy _scriptingRoot)
 			: base(_scriptingRoot)
 		{
+		}
+
+		public override Command Clone()
+		{
+			return new LoadPS3Command(scriptingRoot);
+		}
+
+		/// <summary>
+		/// Loads the family the CAD command names (Document) into the active document without
+		/// placing it; one that is there already is kept.
+		/// </summary>
+		public override int Execute()
+		{
+			string path = GetCommandValue("Document");
+			UIDocument uiDocument = RevitUIApplication.ActiveUIDocument;
+			if (string.IsNullOrEmpty(path) || uiDocument == null)
+			{
+				GuiManager.Instance().ShowAbortMessageBox(uiDocument == null ? "Kein aktives Dokument" : "Kein Dokument angegeben");
+				return 1;
+			}
+			Transaction transaction = TransactionUtils.CreateDefaultTransaction("LoadPS3", uiDocument.Document, TransactionUtils.CreateFailuresDefaultPreprocessor());
+			try
+			{
+				transaction.Start();
+				Family family;
+				uiDocument.Document.LoadFamily(path, new FamilyLoadOptionsKeepExisting(), out family);
+				transaction.Commit();
+			}
+			catch (Exception ex)
+			{
+				transaction.RollBack();
+				GuiManager.Instance().ShowAbortMessageBox(ex.Message);
+				return 1;
+			}
+			return 0;
 		}
 	}
 }

@@ -1,3 +1,10 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Autodesk.Revit.DB;
+using Autodesk.Revit.UI;
+using Autodesk.Revit.UI.Selection;
+
 namespace Rentadex.BelriTia.Revit
 {
 	public partial class ReplaceComponentsCommand : Command
@@ -8,6 +15,51 @@ namespace Rentadex.BelriTia.Revit
 		public ReplaceComponentsCommand(ScriptingRootProxy _scriptingRoot)
 			: base(_scriptingRoot)
 		{
+		}
+
+		public override Command Clone()
+		{
+			return new ReplaceComponentsCommand(scriptingRoot);
+		}
+
+		/// <summary>
+		/// The user picks components in the active document; the family the CAD command names
+		/// (Document) is loaded over one that is there already, and each picked instance gets its type.
+		/// </summary>
+		public override int Execute()
+		{
+			string path = GetCommandValue("Document");
+			UIDocument uiDocument = RevitUIApplication.ActiveUIDocument;
+			if (string.IsNullOrEmpty(path) || uiDocument == null)
+			{
+				GuiManager.Instance().ShowAbortMessageBox(uiDocument == null ? "Kein aktives Dokument" : "Kein Dokument angegeben");
+				return 1;
+			}
+			Document document = uiDocument.Document;
+			Transaction transaction = TransactionUtils.CreateDefaultTransaction("ReplaceComponents", document, TransactionUtils.CreateFailuresDefaultPreprocessor());
+			try
+			{
+				IList<Reference> picked = uiDocument.Selection.PickObjects(ObjectType.Element, new SelectionComponentQueryCallbackProxy(scriptingRoot));
+				transaction.Start();
+				Family family;
+				document.LoadFamily(path, new FamilyLoadOptionsUpdateExisting(), out family);
+				ElementId typeId = family.GetFamilySymbolIds().First();
+				foreach (Reference reference in picked)
+				{
+					((FamilyInstance)document.GetElement(reference)).ChangeTypeId(typeId);
+				}
+				transaction.Commit();
+			}
+			catch (Exception ex)
+			{
+				if (transaction.HasStarted())
+				{
+					transaction.RollBack();
+				}
+				GuiManager.Instance().ShowAbortMessageBox(ex.Message);
+				return 1;
+			}
+			return 0;
 		}
 	}
 }

@@ -29,6 +29,64 @@ namespace Rentadex.BelriTia.Revit
         {
             return new ReplaceInstanceAttributeValuesCommand(scriptingRoot);
         }
+
+        /// <summary>
+        /// Writes the CAD command's attribute values into the current type of the active family
+        /// document: Attributes=NAME:VALUE[:UNITS];... as family parameters,
+        /// ClassifiedAttributes=NAME:VALUE[:UNITS[:ORIGIN]];... as shared parameters.
+        /// </summary>
+        public override int Execute()
+        {
+            Document rDocument = RevitUIApplication.ActiveUIDocument == null ? null : RevitUIApplication.ActiveUIDocument.Document;
+            if (rDocument == null || !rDocument.IsFamilyDocument)
+            {
+                GuiManager.Instance().ShowAbortMessageBox("Kein aktives Familiendokument");
+                return 1;
+            }
+
+            List<MetaAttributeDesc> lUpdateInfos = new List<MetaAttributeDesc>();
+            foreach (string[] lFields in GetAttributeFields("Attributes"))
+            {
+                lUpdateInfos.Add(new MetaAttributeDesc(lFields[0]) { Value = lFields[1], Units = lFields[2] });
+            }
+            List<ClassifiedAttributeDesc> lShareInfos = new List<ClassifiedAttributeDesc>();
+            foreach (string[] lFields in GetAttributeFields("ClassifiedAttributes"))
+            {
+                lShareInfos.Add(new ClassifiedAttributeDesc(lFields[0]) { Value = lFields[1], Units = lFields[2], Origin = lFields[3] });
+            }
+
+            Family rFamily = rDocument.OwnerFamily;
+            FamilyType rFamilyType = rDocument.FamilyManager.CurrentType;
+            Transaction lReplaceInstanceAttributeValuesTransaction = null;
+            try
+            {
+                ActivateFamilyType(rDocument, rFamilyType);
+
+                lReplaceInstanceAttributeValuesTransaction = TransactionUtils.CreateClearOnRollbackTransaction("AddFamilyParameters", rDocument, null);
+                lReplaceInstanceAttributeValuesTransaction.Start();
+                AddNewFamilyParameters(rDocument, rFamily, lUpdateInfos);
+                lReplaceInstanceAttributeValuesTransaction.Commit();
+                UpdateFamilyParameters(rDocument, rFamily, rFamilyType, lUpdateInfos);
+
+                lReplaceInstanceAttributeValuesTransaction = TransactionUtils.CreateClearOnRollbackTransaction("SharedParameters", rDocument, null);
+                lReplaceInstanceAttributeValuesTransaction.Start();
+                ShareNewClassifiedFamilyParameters(rDocument, rFamily, lShareInfos);
+                AddNewSharedParameters(rDocument, rFamily, lShareInfos);
+                UpdateSharedParameters(rDocument, rFamily, rFamilyType, lShareInfos);
+                ClearObsoleteParameters(rDocument, rFamilyType, lUpdateInfos, lShareInfos);
+                lReplaceInstanceAttributeValuesTransaction.Commit();
+            }
+            catch (Exception lReplaceInstanceAttributeValuesException)
+            {
+                if (lReplaceInstanceAttributeValuesTransaction != null && lReplaceInstanceAttributeValuesTransaction.HasStarted())
+                {
+                    lReplaceInstanceAttributeValuesTransaction.RollBack();
+                }
+                GuiManager.Instance().ShowAbortMessageBox(lReplaceInstanceAttributeValuesException.Message);
+                return 1;
+            }
+            return 0;
+        }
         #endregion
 
         #region Command-Hilfsmethoden
@@ -168,6 +226,18 @@ namespace Rentadex.BelriTia.Revit
                     // Den Typ aktualisieren...
                     RevitParameterUtils.SetSharedParameterValueAsString(rDocument, rFamilyType, lUpdateInfo.Name, lUpdateInfo.Value, lUpdateInfo.Units);
                 }
+            }
+        }
+
+        /// <summary>
+        /// The CAD command's list value split into its ';'-separated entries, each into four
+        /// ':'-separated fields; missing fields are empty.
+        /// </summary>
+        private IEnumerable<string[]> GetAttributeFields(string name)
+        {
+            foreach (string lEntry in (GetCommandValue(name) ?? string.Empty).Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                yield return (lEntry + ":::").Split(':');
             }
         }
 

@@ -7,6 +7,11 @@ namespace Rentadex.BelriTia.Revit
   {
     protected ScriptingRootProxy scriptingRoot;
 
+    protected SelectionQueryCallbackProxy(ScriptingRootProxy root) : base(root.Helper)
+    {
+      scriptingRoot = root;
+    }
+
     /// <summary>
     /// Both arguments arrive as raw pointers; the implementation must interpret them itself.
     /// </summary>
