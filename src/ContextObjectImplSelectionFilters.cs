@@ -1,6 +1,5 @@
 using System;
 using System.Drawing.Imaging;
-using System.Linq;
 using System.Runtime.InteropServices;
 using Microsoft.CSharp;
 using Autodesk.Revit.DB;
@@ -40,20 +39,9 @@ namespace Rentadex.BelriTia.Revit
         #endregion
 
         #region Query-Methoden
-        /// <summary>
-        /// The user picks elements in the active document with this filter; their ids come back
-        /// separated by ';', an empty text when the pick is cancelled.
-        /// </summary>
         public override string Execute(IntPtr queryPtr, IntPtr userDataPtr)
         {
-            try
-            {
-                return string.Join(";", RevitUIApplication.ActiveUIDocument.Selection.PickObjects(ObjectType.Element, this).Select(r => r.ElementId.IntegerValue));
-            }
-            catch (Autodesk.Revit.Exceptions.OperationCanceledException)
-            {
-                return string.Empty;
-            }
+            return PickElementIds(this);
         }
         #endregion
     }
@@ -86,20 +74,9 @@ namespace Rentadex.BelriTia.Revit
         #endregion
 
         #region Query-Methoden
-        /// <summary>
-        /// The user picks elements in the active document with this filter; their ids come back
-        /// separated by ';', an empty text when the pick is cancelled.
-        /// </summary>
         public override string Execute(IntPtr queryPtr, IntPtr userDataPtr)
         {
-            try
-            {
-                return string.Join(";", RevitUIApplication.ActiveUIDocument.Selection.PickObjects(ObjectType.Element, this).Select(r => r.ElementId.IntegerValue));
-            }
-            catch (Autodesk.Revit.Exceptions.OperationCanceledException)
-            {
-                return string.Empty;
-            }
+            return PickElementIds(this);
         }
         #endregion
     }

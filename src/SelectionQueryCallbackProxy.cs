@@ -1,5 +1,7 @@
 using Autodesk.Revit.DB;
+using Autodesk.Revit.UI.Selection;
 using System;
+using System.Linq;
 
 namespace Rentadex.BelriTia.Revit
 {
@@ -16,5 +18,21 @@ namespace Rentadex.BelriTia.Revit
     /// Both arguments arrive as raw pointers; the implementation must interpret them itself.
     /// </summary>
     public abstract String Execute(IntPtr queryPtr, IntPtr userDataPtr);
+
+    /// <summary>
+    /// The user picks elements in the active document with the filter; their ids come back
+    /// separated by ';', an empty text when the pick is cancelled.
+    /// </summary>
+    protected String PickElementIds(ISelectionFilter filter)
+    {
+      try
+      {
+        return String.Join(";", RevitUIApplication.ActiveUIDocument.Selection.PickObjects(ObjectType.Element, filter).Select(r => r.ElementId.IntegerValue));
+      }
+      catch (Autodesk.Revit.Exceptions.OperationCanceledException)
+      {
+        return String.Empty;
+      }
+    }
   }
 }
