@@ -18,6 +18,22 @@ namespace Rentadex.BelriTia.Revit
 			return command == null ? null : ZalroRioCadProxies.cadCommandC.GetValue(command, name);
 		}
 
+		/// <summary>
+		/// The active document for a command that works with the file its CAD command names
+		/// (Document); null after saying which of the two is missing.
+		/// </summary>
+		protected Autodesk.Revit.UI.UIDocument GetActiveDocumentFor(out string path)
+		{
+			path = GetCommandValue("Document");
+			Autodesk.Revit.UI.UIDocument uiDocument = RevitUIApplication.ActiveUIDocument;
+			if (string.IsNullOrEmpty(path) || uiDocument == null)
+			{
+				GuiManager.Instance().ShowAbortMessageBox(uiDocument == null ? "Kein aktives Dokument" : "Kein Dokument angegeben");
+				return null;
+			}
+			return uiDocument;
+		}
+
 		public abstract Command Clone();
 		public abstract int Execute();
 

@@ -25,11 +25,10 @@ namespace Rentadex.BelriTia.Revit
 		/// </summary>
 		public override int Execute()
 		{
-			string path = GetCommandValue("Document");
-			UIDocument uiDocument = RevitUIApplication.ActiveUIDocument;
-			if (string.IsNullOrEmpty(path) || uiDocument == null)
+			string path;
+			UIDocument uiDocument = GetActiveDocumentFor(out path);
+			if (uiDocument == null)
 			{
-				GuiManager.Instance().ShowAbortMessageBox(uiDocument == null ? "Kein aktives Dokument" : "Kein Dokument angegeben");
 				return 1;
 			}
 			Transaction transaction = TransactionUtils.CreateDefaultTransaction("LoadPS3", uiDocument.Document, TransactionUtils.CreateFailuresDefaultPreprocessor());

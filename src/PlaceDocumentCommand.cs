@@ -27,11 +27,10 @@ namespace Rentadex.BelriTia.Revit
 		/// </summary>
 		public override int Execute()
 		{
-			string path = GetCommandValue("Document");
-			UIDocument uiDocument = RevitUIApplication.ActiveUIDocument;
-			if (string.IsNullOrEmpty(path) || uiDocument == null)
+			string path;
+			UIDocument uiDocument = GetActiveDocumentFor(out path);
+			if (uiDocument == null)
 			{
-				GuiManager.Instance().ShowAbortMessageBox(uiDocument == null ? "Kein aktives Dokument" : "Kein Dokument angegeben");
 				return 1;
 			}
 			Document document = uiDocument.Document;
