@@ -1,7 +1,8 @@
 // Stand-in for Revit as a program: reads an add-in manifest, loads the add-in, calls OnStartup, prints the
 // ribbon, performs the actions on its command line, serves raised external events on its main loop, and
-// calls OnShutdown. After each action it prints what changed in the active document.
-//   RevitHost [--shared-parameters FILE] MANIFEST.addin [open FILE | click N | run CLASS [NAME=VALUE ...]]...
+// calls OnShutdown. After each action it prints what changed in the active document. `dialog CLASS` shows one of
+// the add-in's dialogs modally, as the CAD core does, and prints its result and the properties the class declares.
+//   RevitHost [--shared-parameters FILE] MANIFEST.addin [open FILE | click N | run CLASS [NAME=VALUE ...] | dialog CLASS]...
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -23,7 +24,7 @@ internal static class Program
 		List<string> rest = args.ToList();
 		Application application = new Application();
 		if (rest.Count > 1 && rest[0] == "--shared-parameters") { application.SharedParametersFilename = Path.GetFullPath(rest[1]); rest.RemoveRange(0, 2); }
-		if (rest.Count == 0) { Console.Error.WriteLine("usage: RevitHost [--shared-parameters FILE] MANIFEST.addin [open FILE | click N | run CLASS [NAME=VALUE ...]]..."); return 2; }
+		if (rest.Count == 0) { Console.Error.WriteLine("usage: RevitHost [--shared-parameters FILE] MANIFEST.addin [open FILE | click N | run CLASS [NAME=VALUE ...] | dialog CLASS]..."); return 2; }
 
 		XElement entry = XDocument.Load(rest[0]).Root.Element("AddIn");
 		string assemblyPath = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(rest[0])), (string)entry.Element("Assembly"));
@@ -58,6 +59,7 @@ internal static class Program
 					while (i + 1 < rest.Count && rest[i + 1].Contains("=")) { string[] kv = rest[++i].Split(new[] { '=' }, 2); values[kv[0]] = kv[1]; }
 					Run(className, values);
 				}
+				else if (action == "dialog") Dialog(rest[++i]);
 				else throw new ArgumentException("unknown action " + action);
 			}
 			catch (Exception ex) { Console.WriteLine("  failed: " + (ex.InnerException ?? ex).Message); result = 1; }
@@ -120,6 +122,19 @@ internal static class Program
 		while (core.IsAlive) { ExternalEvent.ServePending(ui); Thread.Sleep(2); }
 		if (failure != null) throw failure;
 		Console.WriteLine("  result: " + result);
+	}
+
+	/// <summary>Shows the dialog modally, then prints its result and each public property its class declares.</summary>
+	private static void Dialog(string className)
+	{
+		Console.WriteLine("dialog " + className);
+		Type dialogType = addin.GetType(className.Contains(".") ? className : "Rentadex.BelriTia.Revit." + className, true);
+		using (IDisposable dialog = (IDisposable)Activator.CreateInstance(dialogType))
+		{
+			Console.WriteLine("  " + dialogType.GetMethod("ShowDialog", Type.EmptyTypes).Invoke(dialog, null));
+			foreach (PropertyInfo property in dialogType.GetProperties(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly))
+				Console.WriteLine("  " + property.Name + " = " + property.GetValue(dialog));
+		}
 	}
 
 	/// <summary>The active document as lines: its name, its elements, and a family's parameters with the current type's values.</summary>
