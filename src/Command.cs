@@ -34,6 +34,20 @@ namespace Rentadex.BelriTia.Revit
 			return uiDocument;
 		}
 
+		/// <summary>
+		/// A document command's failure: rolls back its transaction where it was started, shows the
+		/// message and gives 1.
+		/// </summary>
+		protected int Abort(Autodesk.Revit.DB.Transaction transaction, System.Exception ex)
+		{
+			if (transaction.HasStarted())
+			{
+				transaction.RollBack();
+			}
+			GuiManager.Instance().ShowAbortMessageBox(ex.Message);
+			return 1;
+		}
+
 		public abstract Command Clone();
 		public abstract int Execute();
 

@@ -47,9 +47,7 @@ namespace Rentadex.BelriTia.Revit
 			}
 			catch (Exception ex)
 			{
-				transaction.RollBack();
-				GuiManager.Instance().ShowAbortMessageBox(ex.Message);
-				return 1;
+				return Abort(transaction, ex);
 			}
 			return 0;
 		}

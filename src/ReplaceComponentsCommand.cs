@@ -51,12 +51,7 @@ namespace Rentadex.BelriTia.Revit
 			}
 			catch (Exception ex)
 			{
-				if (transaction.HasStarted())
-				{
-					transaction.RollBack();
-				}
-				GuiManager.Instance().ShowAbortMessageBox(ex.Message);
-				return 1;
+				return Abort(transaction, ex);
 			}
 			return 0;
 		}
