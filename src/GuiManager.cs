@@ -967,6 +967,16 @@ namespace Rentadex.BelriTia.Revit
 	public abstract class MaterialValueSetter
 	{
 		public abstract void SetValue(MaterialContext context, string value);
+
+		/// <summary>
+		/// Sets the named property of the target to the value, converted to the property's type
+		/// (invariant culture).
+		/// </summary>
+		protected static void SetNamedValue(object target, string name, string value)
+		{
+			PropertyInfo property = target.GetType().GetProperty(name);
+			property.SetValue(target, Convert.ChangeType(value, property.PropertyType, System.Globalization.CultureInfo.InvariantCulture));
+		}
 	} // class MaterialValueSetter
 
 	public class MetaAttributeDesc

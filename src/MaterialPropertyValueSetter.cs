@@ -1,7 +1,5 @@
 using Autodesk.Revit.DB;
 using System;
-using System.Globalization;
-using System.Reflection;
 
 namespace Rentadex.BelriTia.Revit
 {
@@ -19,8 +17,7 @@ namespace Rentadex.BelriTia.Revit
 
     public override void SetValue(MaterialContext context, string value)
     {
-      PropertyInfo property = typeof(Material).GetProperty(propertyName);
-      property.SetValue(context.Common, Convert.ChangeType(value, property.PropertyType, CultureInfo.InvariantCulture));
+      SetNamedValue(context.Common, propertyName, value);
     }
   }
 }

@@ -1,7 +1,5 @@
 using Autodesk.Revit.DB;
 using System;
-using System.Globalization;
-using System.Reflection;
 
 
 namespace Rentadex.BelriTia.Revit
@@ -24,8 +22,7 @@ namespace Rentadex.BelriTia.Revit
     public override void SetValue(MaterialContext context, string value)
     {
       ThermalAsset asset = context.ThermalAsset.GetThermalAsset();
-      PropertyInfo property = typeof(ThermalAsset).GetProperty(name);
-      property.SetValue(asset, Convert.ChangeType(value, property.PropertyType, CultureInfo.InvariantCulture));
+      SetNamedValue(asset, name, value);
       context.ThermalAsset.SetThermalAsset(asset);
     }
   }
