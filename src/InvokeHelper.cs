@@ -415,6 +415,12 @@ namespace Rentadex.BelriTia.Revit
 				MethodInfo method = this.m_target.GetType().GetMethod(this.m_methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
 				this.m_result = method.Invoke(this.m_target, this.m_arguments);
 			}
+			catch (Exception ex)
+			{
+				// Stored for the waiting Invoke, which rethrows it; an exception of the method
+				// itself is unwrapped from its TargetInvocationException.
+				this.m_error = (ex as TargetInvocationException)?.InnerException ?? ex;
+			}
 			finally
 			{
 				ApplicationContext.BindContext(null);
