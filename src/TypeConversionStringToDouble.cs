@@ -25,7 +25,7 @@ namespace Rentadex.BelriTia.Revit
         /// </summary>
         public virtual string Convert(string sourceValue)
         {
-            double doubleValue = Double.Parse(sourceValue, CultureInfo.InvariantCulture);
+            double doubleValue = Double.Parse(sourceValue, NumberStyles.Float, CultureInfo.InvariantCulture);
             // Output also uses a dot, so the result can be parsed again with invariant culture.
             return doubleValue.ToString(CultureInfo.InvariantCulture);
         }

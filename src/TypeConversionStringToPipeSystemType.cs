@@ -52,11 +52,11 @@ namespace Rentadex.BelriTia.Revit
             switch (value)
             {
                 case PipeConnectorDesignation.DRAIN:
-                    return PipeSystemType.Global.ToString();
+                    return PipeSystemType.Sanitary.ToString();
                 case PipeConnectorDesignation.FIRE:
-                    return PipeSystemType.SupplyHydronic.ToString();
+                    return PipeSystemType.FireProtectOther.ToString();
                 case PipeConnectorDesignation.HOSEPIPE:
-                    return PipeSystemType.ReturnHydronic.ToString();
+                    return PipeSystemType.DomesticColdWater.ToString();
                 // Every designation not listed above maps to OtherPipe.
                 default:
                     return PipeSystemType.OtherPipe.ToString();

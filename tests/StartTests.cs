@@ -4,6 +4,7 @@ using System.Threading;
 using Autodesk.Revit.ApplicationServices;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Mechanical;
+using Autodesk.Revit.DB.Plumbing;
 using Autodesk.Revit.UI;
 using Xunit;
 
@@ -75,7 +76,8 @@ namespace Rentadex.BelriTia.Revit.Tests
 			Assert.Equal("1.5", TypeConversionUtils.Convert(typeof(string), typeof(double), "1.5"));
 			Assert.Equal(string.Empty, TypeConversionUtils.Convert(typeof(string), typeof(FlowDirectionType), "sideways"));
 			Assert.Equal("In", TypeConversionUtils.Convert(typeof(PipeConnectorFunction), typeof(FlowDirectionType), "SUPPLY"));
-			Exception error = Assert.Throws<Exception>(() => TypeConversionUtils.Convert(typeof(string), typeof(double), "1,5x"));
+			Assert.Equal("Sanitary", TypeConversionUtils.Convert(typeof(PipeConnectorDesignation), typeof(PipeSystemType), "DRAIN"));
+			Exception error = Assert.Throws<Exception>(() => TypeConversionUtils.Convert(typeof(string), typeof(double), "1,5"));
 			Assert.StartsWith("Type Conversion From String To Double Failed\n", error.Message);
 		}
 
@@ -90,6 +92,13 @@ namespace Rentadex.BelriTia.Revit.Tests
 			while (core.IsAlive) { served += ExternalEvent.ServePending(ui); Thread.Sleep(1); }
 			Assert.Equal(1, served);
 			Assert.Equal(1, result);
+			Assert.Null(ApplicationContext.UIContext);
+
+			Exception error = null;
+			core = new Thread(() => { try { command.Helper.Invoke<object>(command, "Missing"); } catch (Exception e) { error = e; } });
+			core.Start();
+			while (core.IsAlive) { ExternalEvent.ServePending(ui); Thread.Sleep(1); }
+			Assert.IsType<NullReferenceException>(error);
 			Assert.Null(ApplicationContext.UIContext);
 		}
 	}

@@ -19,7 +19,7 @@ namespace Autodesk.Revit.DB.Mechanical
 
 namespace Autodesk.Revit.DB.Plumbing
 {
-	public enum PipeSystemType { UndefinedSystemType = 0, SupplyHydronic = 7, ReturnHydronic = 8, OtherPipe = 20, Global = 27 }
+	public enum PipeSystemType { UndefinedSystemType = 0, SupplyHydronic = 7, ReturnHydronic = 8, Sanitary = 16, DomesticColdWater = 18, OtherPipe = 20, FireProtectOther = 24, Global = 27 }
 	public enum PipeFlowConfigurationType { Calculated, Preset, System }
 	public enum PipeLossMethodType { NotDefined, Coefficient, Table, SpecificLoss }
 }
