@@ -248,9 +248,9 @@ namespace Rentadex.BelriTia.Revit
             // in an + / - range instead of the 0-360° as Revit demands.
             if (value < 0)
             {
-                // Maps -90 to 270 but leaves values below -360 negative and values above 360
-                // unchanged.
-                value = value + 360;
+                // Revit angles are radians: maps -pi/2 to 3pi/2 but leaves values below -2pi
+                // negative and values above 2pi unchanged.
+                value = value + 2 * Math.PI;
             }
 
             foreach (Autodesk.Revit.DB.FamilyType i in fm.Types)

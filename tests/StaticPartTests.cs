@@ -130,7 +130,7 @@ namespace Rentadex.BelriTia.Revit.Tests
 		}
 
 		[Fact]
-		public void ParametricPart_LinearStartsAt100_NegativeAngleGets360()
+		public void ParametricPart_LinearStartsAt100_NegativeAngleGetsFullTurn()
 		{
 			ParametricPart part = NewParametricPart(out ParametricPartInstance instance);
 			FamilyType a = InTransaction(() => document.FamilyManager.NewType("A"));
@@ -139,8 +139,8 @@ namespace Rentadex.BelriTia.Revit.Tests
 			FamilyType b = InTransaction(() => document.FamilyManager.NewType("B"));
 			Assert.Equal(100.0, a.AsDouble(length));
 
-			InTransaction(() => { part.AssignAngularControlParameter(instance, "W", -90); return 0; });
-			Assert.Equal(270.0, b.AsDouble(angle));
+			InTransaction(() => { part.AssignAngularControlParameter(instance, "W", -Math.PI / 2); return 0; });
+			Assert.Equal(1.5 * Math.PI, b.AsDouble(angle));
 			Assert.Null(a.AsDouble(angle));
 			InTransaction(() => { part.AssignAngularControlParameter(instance, "W", 45); return 0; });
 			Assert.Equal(45.0, b.AsDouble(angle));
