@@ -35,14 +35,14 @@ namespace Rentadex.BelriTia.Revit
 				}
 				return result;
 			}
-			// Navigates only when the URL differs ignoring case, so setting the same URL again
-			// does not reload; a null value throws.
+			// Navigates only when the URL differs, so setting the same URL again does not reload;
+			// a null value throws.
 			set
 			{
-				bool flag = this.browser.Source == null || this.browser.Source.ToString().ToLowerInvariant() != value.ToLowerInvariant();
+				bool flag = this.browser.Source == null || this.browser.Source.ToString() != value;
 				if (flag)
 				{
-					this.browser.Navigate(value.ToLowerInvariant());
+					this.browser.Navigate(value);
 				}
 			}
 		}

@@ -41,11 +41,10 @@ namespace Rentadex.BelriTia.Revit
 			{
 				return this.url;
 			}
-			// The URL is stored even with no control yet; it is lower-cased and pushed to the
-			// control if one exists, and null throws.
+			// The URL is stored even with no control yet and pushed to the control if one exists.
 			set
 			{
-				string text = value.ToLowerInvariant();
+				string text = value;
 				this.url = text;
 				EmbeddedSeamlessBrowserControl embeddedSeamlessBrowserControl = this.control;
 				bool flag = embeddedSeamlessBrowserControl != null;
