@@ -128,11 +128,10 @@ namespace Rentadex.BelriTia.Revit {
 				return lod;
 			}
 			set {
-				// The setter only checks boxes and never clears them. A zero bit leaves its box as
-				// it was, so 5 checks Low and High and leaves Medium unchanged.
-				if ((value&1) != 0) lodLow.Checked    = true;
-				if ((value&2) != 0) lodMedium.Checked = true;
-				if ((value&4) != 0) lodHigh.Checked   = true;				
+				// Each box follows its bit, so 5 checks Low and High and clears Medium.
+				lodLow.Checked    = (value&1) != 0;
+				lodMedium.Checked = (value&2) != 0;
+				lodHigh.Checked   = (value&4) != 0;
 			}
 		}
 		public bool DirectoryWithExtension {

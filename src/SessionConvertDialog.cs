@@ -100,16 +100,12 @@ namespace Rentadex.BelriTia.Revit
 				value += lodHigh.Checked ? 4 : 0;
 				return value;
 			}
-			// Only ever checks boxes. A zero bit leaves its box as it was, so setting 0 changes
-			// nothing.
+			// Each box follows its bit, so setting 0 clears all three.
 			set
 			{
-				if ((value & 1) != 0)
-					lodLow.Checked = true;
-				if ((value & 2) != 0)
-					lodMedium.Checked = true;
-				if ((value & 4) != 0)
-					lodHigh.Checked = true;
+				lodLow.Checked = (value & 1) != 0;
+				lodMedium.Checked = (value & 2) != 0;
+				lodHigh.Checked = (value & 4) != 0;
 			}
 		}
 		public bool HiddenLines

@@ -27,7 +27,7 @@ namespace Rentadex.BelriTia.Revit.Tests
 		[Theory]
 		[InlineData(typeof(DirectoryConvertDialog))]
 		[InlineData(typeof(SessionConvertDialog))]
-		public void LevelOfDetail_IsBitMask_AndSetterOnlyChecks(Type dialogType)
+		public void LevelOfDetail_IsBitMask(Type dialogType)
 		{
 			using (var dialog = (Form)Activator.CreateInstance(dialogType))
 			{
@@ -36,11 +36,11 @@ namespace Rentadex.BelriTia.Revit.Tests
 				Assert.Equal(5, Get<int>(dialog, "LevelOfDetail"));
 
 				Set(dialog, "LevelOfDetail", 2);
-				Assert.Equal("lodLow,lodMedium,lodHigh", CheckedLevels(dialog));
-				Assert.Equal(7, Get<int>(dialog, "LevelOfDetail"));
+				Assert.Equal("lodMedium", CheckedLevels(dialog));
+				Assert.Equal(2, Get<int>(dialog, "LevelOfDetail"));
 
 				Set(dialog, "LevelOfDetail", 0);
-				Assert.Equal(7, Get<int>(dialog, "LevelOfDetail"));
+				Assert.Equal(0, Get<int>(dialog, "LevelOfDetail"));
 			}
 		}
 
