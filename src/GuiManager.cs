@@ -830,6 +830,10 @@ namespace Rentadex.BelriTia.Revit
 				// trace.
 				throw new Exception(string.Format("Thermal Asset {0} Creation From Template {1} Failed\n{2}", name, templateName, ex.Message));
 			}
+			finally
+			{
+				t.Dispose();
+			}
 		}
 
 		/// <summary>
