@@ -40,16 +40,13 @@ namespace Rentadex.BelriTia.Revit {
         /// naming the key and the raw value.
         /// </summary>
         public static int GetParamPartIntOption(m3dParamPartC* metaObject, string key, int defaultValue) {
-			string value_ = null;
-			Exception ex = null;
-			value_ = String.Empty;
+			string value_ = String.Empty;
 			try {
                 value_ = GetStringCreationOption(((m3dParamModelC*)(metaObject)), key, defaultValue.ToString(CultureInfo.InvariantCulture));
 				return
 					Int32.Parse(value_, CultureInfo.InvariantCulture);
 			} catch (Exception e) {
-				ex = e;
-				throw new Exception(String.Format("CreationOption Error. \nKey: {0}, \nType: System.Int32, \nValue: {1}", key, value_), ex);
+				throw new Exception(String.Format("CreationOption Error. \nKey: {0}, \nType: System.Int32, \nValue: {1}", key, value_), e);
 			}
 		}
 

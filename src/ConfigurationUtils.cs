@@ -117,16 +117,13 @@ namespace Rentadex.BelriTia.Revit {
         /// Any read or parse failure is rethrown wrapped, with the key and raw text in the message.
         /// </summary>
         public static int GetDocumentIntOption(mDocumentC* metaObject, string key, int defaultValue) {
-            string value_ = null;
-            Exception ex = null;
             // Starts empty, so the error message shows an empty value when the read itself fails.
-            value_ = String.Empty;
+            string value_ = String.Empty;
             try {
                 value_ = GetStringCreationOption(metaObject, key, defaultValue.ToString(CultureInfo.InvariantCulture));
                 return Int32.Parse(value_, CultureInfo.InvariantCulture);
             } catch (Exception e) {
-                ex = e;
-                throw new Exception(String.Format("CreationOption Error. \nKey: {0}, \nType: System.Int32, \nValue: {1}", key, value_), ex);
+                throw new Exception(String.Format("CreationOption Error. \nKey: {0}, \nType: System.Int32, \nValue: {1}", key, value_), e);
             }
         }
     }

@@ -49,8 +49,7 @@ namespace Rentadex.BelriTia.Revit
             {
                 // Reads the stored integer and casts it to the PartType enum; a value with no
                 // matching name is turned into its digits.
-                int                     partTypeint = family.get_Parameter(BuiltInParameter.FAMILY_CONTENT_PART_TYPE).AsInteger();
-                return ((PartType)partTypeint).ToString();
+                return ((PartType)family.get_Parameter(BuiltInParameter.FAMILY_CONTENT_PART_TYPE).AsInteger()).ToString();
             }
             catch (Exception)
             {

@@ -28,8 +28,7 @@ namespace Rentadex.BelriTia.Revit
 		private FileSystemPath(string _path)
 		{
 			string text;
-			bool flag = string.IsNullOrWhiteSpace(_path);
-			if (flag)
+			if (string.IsNullOrWhiteSpace(_path))
 			{
 				text = string.Empty;
 			}

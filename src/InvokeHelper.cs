@@ -82,8 +82,7 @@ namespace Rentadex.BelriTia.Revit
 			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
-				Exception ex = this.m_error;
-				return ex != null;
+				return this.m_error != null;
 			}
 		}
 
@@ -140,34 +139,28 @@ namespace Rentadex.BelriTia.Revit
 				// there is no timeout, so an event that never runs blocks here.
 				for (;;)
 				{
-					bool flag = this.m_error != null;
-					if (flag)
+					if (this.m_error != null)
 					{
 						break;
 					}
-					uint num = 8U;
-					Module1.mzComSleep(num, 0, 0L);
-					Thread currentThread = Thread.CurrentThread;
+					Module1.mzComSleep(8U, 0, 0L);
 					Thread.Sleep(8);
-					bool executing = this.m_executing;
-					if (!executing)
+					if (!this.m_executing)
 					{
 						break;
 					}
 				}
 			}
 			Exception error = this.m_error;
-			bool flag2 = error != null;
-			if (flag2)
+			if (error != null)
 			{
-				Exception ex = error;
 				this.m_error = null;
 				// The stored error is cleared before rethrowing so the next call does not see it.
-				throw ex;
+				throw error;
 			}
 			// A method returning void leaves m_result null, and casting null to a value type TRet
 			// throws.
-			return (TRet)((object)this.m_result);
+			return (TRet)this.m_result;
 		}
 
 		public unsafe TRet Invoke<TRet, TArg1, TArg2, TArg3, TArg4>(ContextObject target, string methodName, TArg1 arg1, TArg2 arg2, TArg3 arg3, TArg4 arg4)
@@ -190,31 +183,25 @@ namespace Rentadex.BelriTia.Revit
 			{
 				for (;;)
 				{
-					bool flag = this.m_error != null;
-					if (flag)
+					if (this.m_error != null)
 					{
 						break;
 					}
-					uint num = 8U;
-					Module1.mzComSleep(num, 0, 0L);
-					Thread currentThread = Thread.CurrentThread;
+					Module1.mzComSleep(8U, 0, 0L);
 					Thread.Sleep(8);
-					bool executing = this.m_executing;
-					if (!executing)
+					if (!this.m_executing)
 					{
 						break;
 					}
 				}
 			}
 			Exception error = this.m_error;
-			bool flag2 = error != null;
-			if (flag2)
+			if (error != null)
 			{
-				Exception ex = error;
 				this.m_error = null;
-				throw ex;
+				throw error;
 			}
-			return (TRet)((object)this.m_result);
+			return (TRet)this.m_result;
 		}
 
 		public unsafe TRet Invoke<TRet, TArg1, TArg2, TArg3>(ContextObject target, string methodName, TArg1 arg1, TArg2 arg2, TArg3 arg3)
@@ -236,31 +223,25 @@ namespace Rentadex.BelriTia.Revit
 			{
 				for (;;)
 				{
-					bool flag = this.m_error != null;
-					if (flag)
+					if (this.m_error != null)
 					{
 						break;
 					}
-					uint num = 8U;
-					Module1.mzComSleep(num, 0, 0L);
-					Thread currentThread = Thread.CurrentThread;
+					Module1.mzComSleep(8U, 0, 0L);
 					Thread.Sleep(8);
-					bool executing = this.m_executing;
-					if (!executing)
+					if (!this.m_executing)
 					{
 						break;
 					}
 				}
 			}
 			Exception error = this.m_error;
-			bool flag2 = error != null;
-			if (flag2)
+			if (error != null)
 			{
-				Exception ex = error;
 				this.m_error = null;
-				throw ex;
+				throw error;
 			}
-			return (TRet)((object)this.m_result);
+			return (TRet)this.m_result;
 		}
 
 		public unsafe TRet Invoke<TRet, TArg1, TArg2>(ContextObject target, string methodName, TArg1 arg1, TArg2 arg2)
@@ -282,31 +263,25 @@ namespace Rentadex.BelriTia.Revit
 			{
 				for (;;)
 				{
-					bool flag = this.m_error != null;
-					if (flag)
+					if (this.m_error != null)
 					{
 						break;
 					}
-					uint num = 8U;
-					Module1.mzComSleep(num, 0, 0L);
-					Thread currentThread = Thread.CurrentThread;
+					Module1.mzComSleep(8U, 0, 0L);
 					Thread.Sleep(8);
-					bool executing = this.m_executing;
-					if (!executing)
+					if (!this.m_executing)
 					{
 						break;
 					}
 				}
 			}
 			Exception error = this.m_error;
-			bool flag2 = error != null;
-			if (flag2)
+			if (error != null)
 			{
-				Exception ex = error;
 				this.m_error = null;
-				throw ex;
+				throw error;
 			}
-			return (TRet)((object)this.m_result);
+			return (TRet)this.m_result;
 		}
 
 		public unsafe TRet Invoke<TRet, TArg1>(ContextObject target, string methodName, TArg1 arg1)
@@ -327,31 +302,25 @@ namespace Rentadex.BelriTia.Revit
 			{
 				for (;;)
 				{
-					bool flag = this.m_error != null;
-					if (flag)
+					if (this.m_error != null)
 					{
 						break;
 					}
-					uint num = 8U;
-					Module1.mzComSleep(num, 0, 0L);
-					Thread currentThread = Thread.CurrentThread;
+					Module1.mzComSleep(8U, 0, 0L);
 					Thread.Sleep(8);
-					bool executing = this.m_executing;
-					if (!executing)
+					if (!this.m_executing)
 					{
 						break;
 					}
 				}
 			}
 			Exception error = this.m_error;
-			bool flag2 = error != null;
-			if (flag2)
+			if (error != null)
 			{
-				Exception ex = error;
 				this.m_error = null;
-				throw ex;
+				throw error;
 			}
-			return (TRet)((object)this.m_result);
+			return (TRet)this.m_result;
 		}
 
 		public unsafe TRet Invoke<TRet>(ContextObject target, string methodName)
@@ -371,31 +340,25 @@ namespace Rentadex.BelriTia.Revit
 			{
 				for (;;)
 				{
-					bool flag = this.m_error != null;
-					if (flag)
+					if (this.m_error != null)
 					{
 						break;
 					}
-					uint num = 8U;
-					Module1.mzComSleep(num, 0, 0L);
-					Thread currentThread = Thread.CurrentThread;
+					Module1.mzComSleep(8U, 0, 0L);
 					Thread.Sleep(8);
-					bool executing = this.m_executing;
-					if (!executing)
+					if (!this.m_executing)
 					{
 						break;
 					}
 				}
 			}
 			Exception error = this.m_error;
-			bool flag2 = error != null;
-			if (flag2)
+			if (error != null)
 			{
-				Exception ex = error;
 				this.m_error = null;
-				throw ex;
+				throw error;
 			}
-			return (TRet)((object)this.m_result);
+			return (TRet)this.m_result;
 		}
 
 		public virtual string GetName()

@@ -37,8 +37,7 @@ namespace Rentadex.BelriTia.Revit
 
             // Anything else must be "true" or "false"; other text throws FormatException and null
             // throws before this.
-            bool value = Boolean.Parse(sourceValueConverted);
-            return value.ToString();
+            return Boolean.Parse(sourceValueConverted).ToString();
         }
     }
 }

@@ -25,9 +25,8 @@ namespace Rentadex.BelriTia.Revit
         /// </summary>
         public virtual string Convert(string sourceValue)
         {
-            double doubleValue = Double.Parse(sourceValue, NumberStyles.Float, CultureInfo.InvariantCulture);
             // Output also uses a dot, so the result can be parsed again with invariant culture.
-            return doubleValue.ToString(CultureInfo.InvariantCulture);
+            return Double.Parse(sourceValue, NumberStyles.Float, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture);
         }
     }
 }

@@ -25,8 +25,7 @@ namespace Rentadex.BelriTia.Revit
         /// </summary>
         public virtual string Convert(string sourceValue)
         {
-            string empty = "";
-            return Enum.Parse(TargetType, sourceValue.Replace(" ", empty).Replace("-", empty), true).ToString();
+            return Enum.Parse(TargetType, sourceValue.Replace(" ", "").Replace("-", ""), true).ToString();
         }
     }
 }

@@ -26,8 +26,7 @@ namespace Rentadex.BelriTia.Revit
         public virtual string Convert(string sourceValue)
         {
             // Throws on empty, non-numeric or out-of-range input, such as "3000000000".
-            int value = Int32.Parse(sourceValue, CultureInfo.InvariantCulture);
-            return value.ToString(CultureInfo.InvariantCulture);
+            return Int32.Parse(sourceValue, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture);
         }
     }
 }

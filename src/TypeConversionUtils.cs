@@ -45,8 +45,7 @@ namespace Rentadex.BelriTia.Revit
 			try
 			{
 				TypeConversion conversion = conversions[new Tuple<Type, Type>(sourceType, targetType)];
-				string newValue = conversion.Convert(value.Trim());
-				return newValue;
+				return conversion.Convert(value.Trim());
 			}
 			catch (Exception exception)
 			{
