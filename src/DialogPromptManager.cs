@@ -18,8 +18,7 @@ namespace Rentadex.BelriTia.Revit
 		/// </summary>
 		public static DialogPromptManager InitInstance(UIControlledApplication app, Guid guid, string title)
 		{
-			bool flag = DialogPromptManager.instance == null;
-			if (flag)
+			if (DialogPromptManager.instance == null)
 			{
 				DialogPromptManager.instance = new DialogPromptManager(app, guid, title);
 			}
@@ -37,13 +36,11 @@ namespace Rentadex.BelriTia.Revit
 		/// </summary>
 		public static void Teardown()
 		{
-			bool flag = DialogPromptManager.instance != null;
-			if (flag)
+			if (DialogPromptManager.instance != null)
 			{
 				DialogPromptManager dialogPromptManager = DialogPromptManager.instance;
 				DialogPromptManager.instance = null;
-				bool flag2 = dialogPromptManager != null;
-				if (flag2)
+				if (dialogPromptManager != null)
 				{
 					dialogPromptManager.Dispose();
 				}

@@ -12,9 +12,8 @@ namespace Rentadex.BelriTia.Revit
 	{
 		public EmbeddedSeamlessBrowserControl()
 		{
-			WebBrowser webBrowser = new WebBrowser();
-			this.browser = webBrowser;
-			webBrowser.HorizontalAlignment = HorizontalAlignment.Stretch;
+			this.browser = new WebBrowser();
+			this.browser.HorizontalAlignment = HorizontalAlignment.Stretch;
 			this.browser.VerticalAlignment = VerticalAlignment.Stretch;
 			base.Content = this.browser;
 		}
@@ -23,9 +22,8 @@ namespace Rentadex.BelriTia.Revit
 		{
 			get
 			{
-				bool flag = this.browser.Source != null;
 				string result;
-				if (flag)
+				if (this.browser.Source != null)
 				{
 					result = this.browser.Source.ToString();
 				}
@@ -39,8 +37,7 @@ namespace Rentadex.BelriTia.Revit
 			// a null value throws.
 			set
 			{
-				bool flag = this.browser.Source == null || this.browser.Source.ToString() != value;
-				if (flag)
+				if (this.browser.Source == null || this.browser.Source.ToString() != value)
 				{
 					this.browser.Navigate(value);
 				}

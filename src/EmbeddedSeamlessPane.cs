@@ -23,8 +23,7 @@ namespace Rentadex.BelriTia.Revit
 		/// </summary>
 		public override void Open()
 		{
-			bool flag = this.IsAvailable();
-			if (flag)
+			if (this.IsAvailable())
 			{
 				base.RevitUIControlledApplication.GetDockablePane(new DockablePaneId(this.paneGuid)).Show();
 			}
@@ -33,8 +32,7 @@ namespace Rentadex.BelriTia.Revit
 		public override void Close()
 		{
 			DockablePaneId paneId = new DockablePaneId(this.paneGuid);
-			bool flag = DockablePane.PaneExists(paneId);
-			if (flag)
+			if (DockablePane.PaneExists(paneId))
 			{
 				base.RevitUIControlledApplication.GetDockablePane(paneId).Hide();
 			}
@@ -47,9 +45,8 @@ namespace Rentadex.BelriTia.Revit
 		[return: MarshalAs(UnmanagedType.U1)]
 		private bool IsAvailable()
 		{
-			bool invokeRequired = base.Helper.InvokeRequired;
 			bool flag;
-			if (invokeRequired)
+			if (base.Helper.InvokeRequired)
 			{
 				flag = base.Helper.Invoke<bool>(this, "IsAvailable");
 			}

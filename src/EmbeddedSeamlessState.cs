@@ -22,8 +22,7 @@ namespace Rentadex.BelriTia.Revit
 			{
 				this.control = value;
 				string url;
-				bool flag = value != null;
-				if (flag)
+				if (value != null)
 				{
 					url = value.Url;
 				}
@@ -44,13 +43,10 @@ namespace Rentadex.BelriTia.Revit
 			// The URL is stored even with no control yet and pushed to the control if one exists.
 			set
 			{
-				string text = value;
-				this.url = text;
-				EmbeddedSeamlessBrowserControl embeddedSeamlessBrowserControl = this.control;
-				bool flag = embeddedSeamlessBrowserControl != null;
-				if (flag)
+				this.url = value;
+				if (this.control != null)
 				{
-					embeddedSeamlessBrowserControl.Url = text;
+					this.control.Url = value;
 				}
 			}
 		}

@@ -15,8 +15,7 @@ namespace Rentadex.BelriTia.Revit
 		{
 			paneGuid = _paneGuid;
 			paneTitle = _title;
-			GuiBrowserPaneApplication env = new GuiBrowserPaneApplication();
-			paneProgram = env;
+			paneProgram = new GuiBrowserPaneApplication();
 			paneProgram.DownloadReady += OnDownloadReady;
 			paneState = new GuiBrowserPaneState();
 		}

@@ -358,10 +358,9 @@ namespace Rentadex.BelriTia.Revit
         /// </summary>
         public static void Teardown()
         {
-            IDisposable disposal = instance;
-            if(disposal != null)
+            if(instance != null)
             {
-                disposal.Dispose();
+                instance.Dispose();
             }
             instance = null;
         }
@@ -713,13 +712,9 @@ namespace Rentadex.BelriTia.Revit
             ProgressAdapter* current = adapter;
 			if (current != null)
 			{
-				ProgressAdapter* released = current;
 				adapter = null;
-				if (released != null)
-				{
-					Module1.ReleaseProgressAdapter(released);
-					Module1.@delete(released, 8ul);
-				}
+				Module1.ReleaseProgressAdapter(current);
+				Module1.@delete(current, 8ul);
 			}
         }
 
@@ -774,12 +769,12 @@ namespace Rentadex.BelriTia.Revit
 
 		public bool HasStructuralAsset
 		{
-			get { return structural == null ? false : true; }
+			get { return structural != null; }
 		}
 
 		public bool HasThermalAsset
 		{
-			get { return thermal == null ? false : true; }
+			get { return thermal != null; }
 		}
 
 		/// <summary>

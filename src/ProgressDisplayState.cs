@@ -17,10 +17,9 @@ namespace Rentadex.BelriTia.Revit
 		/// </summary>
 		private void ReleaseItem()
 		{
-			IDisposable disposable = this.item;
-			if (disposable != null)
+			if (this.item != null)
 			{
-				disposable.Dispose();
+				this.item.Dispose();
 			}
 		}
 

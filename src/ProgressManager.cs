@@ -25,9 +25,8 @@ namespace Rentadex.BelriTia.Revit
 		/// </summary>
 		public static ProgressItem CreateProgressItem()
 		{
-			bool flag = ProgressManager.batchMode;
 			ProgressItem result;
-			if (flag)
+			if (ProgressManager.batchMode)
 			{
 				result = new BatchProgressItem();
 			}

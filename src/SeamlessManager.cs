@@ -38,7 +38,7 @@ namespace Rentadex.BelriTia.Revit
 		/// </summary>
 		public static void Teardown()
 		{
-			((IDisposable)instance)?.Dispose();
+			instance?.Dispose();
 			instance = null;
 		}
 
