@@ -23,20 +23,16 @@ namespace Rentadex.BelriTia.Revit
 		/// </summary>
 		protected ReferencePlane FindReferencePlane(Document document, XYZ normal)
 		{
-			XYZ basisZ = XYZ.BasisZ;
-			XYZ zero = XYZ.Zero;
 			foreach (ReferencePlane referencePlane in DocumentUtils.ListReferencePlanes(document))
 			{
-				XYZ normal2 = referencePlane.GetPlane().Normal;
+				XYZ planeNormal = referencePlane.GetPlane().Normal;
 				XYZ origin = referencePlane.GetPlane().Origin;
-				double num = basisZ.DotProduct(normal2);
-				double num2 = (zero - origin).DotProduct(normal2);
+				double cosToZ = XYZ.BasisZ.DotProduct(planeNormal);
+				double originDistance = (XYZ.Zero - origin).DotProduct(planeNormal);
 				// |dot| of 0.99999999 or more allows about 0.008 degrees of tilt from Z.
-				bool flag = Math.Abs(num) < 0.99999999;
-				if (!flag)
+				if (Math.Abs(cosToZ) >= 0.99999999)
 				{
-					bool flag2 = Math.Abs(num2) > 1E-08;
-					if (!flag2)
+					if (Math.Abs(originDistance) <= 1E-08)
 					{
 						return referencePlane;
 					}
@@ -47,33 +43,28 @@ namespace Rentadex.BelriTia.Revit
 
 		protected void DecomposeTransform(Transform t, ref XYZ translation, ref XYZ rotation)
 		{
-			double num = t.BasisX.X * t.BasisX.X;
 			// Pitch about Y, taken from the X basis vector; its range is -90 to +90 degrees.
-			double num2 = Math.Atan2(-t.BasisX.Z, Math.Sqrt(t.BasisX.Y * t.BasisX.Y + num));
+			double angleY = Math.Atan2(-t.BasisX.Z, Math.Sqrt(t.BasisX.Y * t.BasisX.Y + t.BasisX.X * t.BasisX.X));
 			// At pitch of plus or minus 90 degrees cos(pitch) is 0, so roll and yaw cannot be
 			// separated; yaw is fixed at 0 and all rotation goes into Z.
-			bool flag = Math.Abs(num2 - DocumentBuilder.RAD90) < 1E-06;
-			if (flag)
+			if (Math.Abs(angleY - DocumentBuilder.RAD90) < 1E-06)
 			{
-				double num3 = Math.Atan2(t.BasisZ.Y, t.BasisY.Y);
 				translation = t.Origin;
-				rotation = new XYZ(0.0, num2, num3);
+				rotation = new XYZ(0.0, angleY, Math.Atan2(t.BasisZ.Y, t.BasisY.Y));
 			}
 			else
 			{
-				bool flag2 = Math.Abs(num2 + DocumentBuilder.RAD90) < 1E-06;
-				if (flag2)
+				if (Math.Abs(angleY + DocumentBuilder.RAD90) < 1E-06)
 				{
-					double num4 = -Math.Atan2(t.BasisZ.Y, t.BasisY.Y);
 					translation = t.Origin;
-					rotation = new XYZ(0.0, num2, num4);
+					rotation = new XYZ(0.0, angleY, -Math.Atan2(t.BasisZ.Y, t.BasisY.Y));
 				}
 				else
 				{
-					double num5 = Math.Atan2(t.BasisX.Y / Math.Cos(num2), t.BasisX.X / Math.Cos(num2));
-					double num6 = Math.Atan2(t.BasisY.Z / Math.Cos(num2), t.BasisZ.Z / Math.Cos(num2));
+					double angleZ = Math.Atan2(t.BasisX.Y / Math.Cos(angleY), t.BasisX.X / Math.Cos(angleY));
+					double angleX = Math.Atan2(t.BasisY.Z / Math.Cos(angleY), t.BasisZ.Z / Math.Cos(angleY));
 					translation = t.Origin;
-					rotation = new XYZ(num6, num2, num5);
+					rotation = new XYZ(angleX, angleY, angleZ);
 				}
 			}
 		}
@@ -84,11 +75,11 @@ namespace Rentadex.BelriTia.Revit
 		/// </summary>
 		protected void ComposeTransform(XYZ translation, XYZ rotation, ref Transform t)
 		{
-			Transform transform = Transform.CreateRotation(new XYZ(1.0, 0.0, 0.0), rotation.X);
-			Transform transform2 = Transform.CreateRotation(new XYZ(0.0, 1.0, 0.0), rotation.Y);
-			Transform transform3 = Transform.CreateRotation(new XYZ(0.0, 0.0, 1.0), rotation.Z);
-			Transform transform4 = Transform.CreateTranslation(translation);
-			t = transform4 * transform3 * transform2 * transform;
+			Transform rotateX = Transform.CreateRotation(XYZ.BasisX, rotation.X);
+			Transform rotateY = Transform.CreateRotation(XYZ.BasisY, rotation.Y);
+			Transform rotateZ = Transform.CreateRotation(XYZ.BasisZ, rotation.Z);
+			Transform translate = Transform.CreateTranslation(translation);
+			t = translate * rotateZ * rotateY * rotateX;
 		}
 
 		/// <summary>
@@ -96,9 +87,9 @@ namespace Rentadex.BelriTia.Revit
 		/// </summary>
 		protected string EncodeRotation(double rx, double ry)
 		{
-			int num = (int)Math.Round(rx * 180.0 / Math.PI);
-			int num3 = (int)Math.Round(ry * 180.0 / Math.PI);
-			return "X" + num.ToString() + "Y" + num3.ToString();
+			int degreesX = (int)Math.Round(rx * 180.0 / Math.PI);
+			int degreesY = (int)Math.Round(ry * 180.0 / Math.PI);
+			return "X" + degreesX.ToString() + "Y" + degreesY.ToString();
 		}
 
 		protected UIApplication application;

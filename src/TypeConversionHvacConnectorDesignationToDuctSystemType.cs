@@ -19,8 +19,8 @@ public class TypeConversionHvacConnectorDesignationToDuctSystemType : TypeConver
 		// such as "7" parses to an undefined value and falls to OtherAir.
 		return (((HvacConnectorDesignation)Enum.Parse(SourceType, sourceValue)) switch
 		{
-			HvacConnectorDesignation.Global => (Autodesk.Revit.DB.Mechanical.DuctSystemType)29, 
-			HvacConnectorDesignation.System => (Autodesk.Revit.DB.Mechanical.DuctSystemType)29, 
+			HvacConnectorDesignation.Global => Autodesk.Revit.DB.Mechanical.DuctSystemType.Global, 
+			HvacConnectorDesignation.System => Autodesk.Revit.DB.Mechanical.DuctSystemType.Global, 
 			HvacConnectorDesignation.Supply => Autodesk.Revit.DB.Mechanical.DuctSystemType.SupplyAir, 
 			HvacConnectorDesignation.Return => Autodesk.Revit.DB.Mechanical.DuctSystemType.ReturnAir, 
 			HvacConnectorDesignation.Exhaust => Autodesk.Revit.DB.Mechanical.DuctSystemType.ExhaustAir,
