@@ -128,10 +128,9 @@ namespace Rentadex.BelriTia.Revit {
 		/// elements (thus ignoring identifier warnings). When finished the transaction
 		/// will fail (will be roll backed above API) but we will have an undamaged post com application.
 		/// </summary>
-		private static void Bobby(object sender, Autodesk.Revit.DB.Events.FailuresProcessingEventArgs args) {
+		private static void OnFailuresProcessing(object sender, Autodesk.Revit.DB.Events.FailuresProcessingEventArgs args) {
 			// FailuresProcessing handler for the transactions described above.
-			Autodesk.Revit.DB.Events.FailuresProcessingEventArgs failuresProcessingEventArgs = args;
-			FailuresAccessor failuresAccessor = failuresProcessingEventArgs.GetFailuresAccessor();
+			FailuresAccessor failuresAccessor = args.GetFailuresAccessor();
 			// Only warnings are deleted; errors stay in the accessor.
 			failuresAccessor.DeleteAllWarnings();
 			FailureHandlingOptions failureHandlingOptions = failuresAccessor.GetFailureHandlingOptions();

@@ -174,8 +174,8 @@ namespace Rentadex.BelriTia.Revit
                     double              period = face.get_Period(0);
                     // Half a period away in U is the opposite side of the circle; for a period of
                     // 2π and U = 0.3, the mirror U is about 3.44.
-                    UV                  sybmetricPoint = new UV(uvPoint.U + period * 0.5, uvPoint.V);
-                    XYZ                 symmetricSurfacePoint = face.Evaluate(sybmetricPoint);
+                    UV                  symmetricPoint = new UV(uvPoint.U + period * 0.5, uvPoint.V);
+                    XYZ                 symmetricSurfacePoint = face.Evaluate(symmetricPoint);
 
                     targetPoints.Add(symmetricSurfacePoint);
                 }
@@ -195,7 +195,7 @@ namespace Rentadex.BelriTia.Revit
             // radian.
             if (Math.Abs(totalAngle - Math.PI * 2.0) < 1.0 / 1000.0)
             {
-                Curve                   curve = ((Autodesk.Revit.DB.CurveElement)revolve.Axis).GeometryCurve;
+                Curve                   curve = revolve.Axis.GeometryCurve;
                 XYZ                     axisPoint = curve.GetEndPoint(0);
                 XYZ                     axisDirection = curve.GetEndPoint(1).Subtract(axisPoint).Normalize();
                 XYZ                     vPoint = surfacePoint.Subtract(axisPoint);

@@ -17,7 +17,7 @@ namespace Rentadex.BelriTia.Revit
         private string symbolName;
         private string mIdent;
         private bool visibleInCoarse;
-        private bool visisbleInMedium;
+        private bool visibleInMedium;
         private bool visibleInFine;
         private FamilySymbol familySymbol;
         
@@ -31,7 +31,7 @@ namespace Rentadex.BelriTia.Revit
             documentPath = System.String.Empty;
             symbolName = System.String.Empty;
             visibleInCoarse = false;
-            visisbleInMedium = false;
+            visibleInMedium = false;
             // mIdent is not set here and stays null, unlike the other strings, which start empty.
             visibleInFine = false;
             familySymbol = null;
@@ -97,10 +97,10 @@ namespace Rentadex.BelriTia.Revit
         public bool VisibleInMedium
         {
             get {
-                return visisbleInMedium;
+                return visibleInMedium;
             }
             set {
-                visisbleInMedium = value;
+                visibleInMedium = value;
             }
         }
 

@@ -14,7 +14,7 @@ namespace Rentadex.BelriTia.Revit
     /// </summary>
     public class ConfiguratorDocumentBuilder : StaticRootFamilyDocumentBuilder {
         private bool fileNameIsFamilyName;
-        private IList<string> inputFilePathes;
+        private IList<string> inputFilePaths;
         private IDictionary<string, LODContent> contents;
         private IDictionary<string, SymbolContent> symbols;
         private IDictionary<string, LODInstance> contentInstances;
@@ -30,7 +30,7 @@ namespace Rentadex.BelriTia.Revit
             // Cross links are switched off for this builder in the base builder setup.
             BuildCrossLinks = false;
             fileNameIsFamilyName = false;
-            inputFilePathes = new List<string>();
+            inputFilePaths = new List<string>();
             contents = new Dictionary<string, LODContent>();
             symbols = new Dictionary<string, SymbolContent>();
             contentInstances = new Dictionary<string, LODInstance>();
@@ -76,19 +76,19 @@ namespace Rentadex.BelriTia.Revit
                         var lhsValue = p.Value;
                         var rhsValue = rhs.ParameterValues[paramName];
 
-                        var leftConnectorType = lhsValue.GetParameter("CONNECTOR_DIAMETER");
-                        var rightConnectorType = rhsValue.GetParameter("CONNECTOR_DIAMETER");
+                        var leftDiameter = lhsValue.GetParameter("CONNECTOR_DIAMETER");
+                        var rightDiameter = rhsValue.GetParameter("CONNECTOR_DIAMETER");
 
                         // A description missing the diameter counts as a mismatch, not as equal.
-                        if (leftConnectorType == null || rightConnectorType == null) {
+                        if (leftDiameter == null || rightDiameter == null) {
                             return false;
                         }
 
-                        var rightValue = rightConnectorType.Value;
+                        var rightValue = rightDiameter.Value;
                         
                         // Diameters are compared as stored values with !=, so no tolerance is
                         // applied.
-                        if (leftConnectorType.Value != rightValue) {
+                        if (leftDiameter.Value != rightValue) {
                             return false;
                         }
                     }
