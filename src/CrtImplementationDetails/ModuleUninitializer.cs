@@ -5,7 +5,7 @@ using System.Runtime.ConstrainedExecution;
 using System.Security;
 using System.Threading;
 
-namespace f
+namespace CrtImplementationDetails
 {
 	/// <summary>
 	/// Process-wide stack of handlers that all run when the app domain unloads or the process

@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.Serialization;
 
-namespace f
+namespace CrtImplementationDetails
 {
 	/// <summary>
 	/// Exception type with a serialization constructor so it can cross app domain boundaries.
