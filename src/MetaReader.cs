@@ -6,34 +6,31 @@ namespace Rentadex.BelriTia.Revit
 	public static class MetaReader
 	{
 		/// <summary>
-		/// If the second step throws, the 56-byte allocation is freed in finally; after success
+		/// If CreateMetaReader throws, the 56-byte allocation is freed in finally; after success
 		/// impl owns it.
 		/// </summary>
 		static unsafe MetaReader()
 		{
 			metaReaderC* ptr = (metaReaderC*)Module1.@new(56UL);
-			bool flag2 = false;
+			bool constructed = false;
 			try
 			{
-				bool flag = ptr != null;
-				if (flag)
+				if (ptr != null)
 				{
-					metaReaderC* ptr2 = Module1.thu(ptr);
-					flag2 = true;
-					MetaReader.impl = ptr2;
+					MetaReader.impl = Module1.CreateMetaReader(ptr);
+					constructed = true;
 				}
 				else
 				{
-					metaReaderC* ptr2 = null;
-					flag2 = true;
-					MetaReader.impl = ptr2;
+					constructed = true;
+					MetaReader.impl = null;
 				}
 			}
 			finally
 			{
-				if (!flag2)
+				if (!constructed)
 				{
-					Module1.delete((void*)ptr, 56UL);
+					Module1.delete(ptr, 56UL);
 				}
 			}
 		}

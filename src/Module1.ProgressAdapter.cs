@@ -4,6 +4,6 @@ internal unsafe partial class Module1
     {
         // The adapter is released through its mzIDispatchC base, in the same way as
         // ReleaseCadProgress.
-        szn((mzIDispatchC*)a);
+        ReleaseDispatch((mzIDispatchC*)a);
     }
 }

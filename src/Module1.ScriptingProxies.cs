@@ -179,13 +179,13 @@ internal unsafe partial class Module1
 
     internal static global::VeldaLor.DictionaryObj* AssignDictionaryObj(global::VeldaLor.DictionaryObj* a, global::VeldaLor.DictionaryObj* source)
     {
-        szm((mzIDispatchC*)a, (mzIDispatchC*)source);
+        CopyDispatch((mzIDispatchC*)a, (mzIDispatchC*)source);
         return a;
     }
 
     internal static global::VeldaLor.vbsProxyModule* AssignVbsProxyModule(global::VeldaLor.vbsProxyModule* a, global::VeldaLor.vbsProxyModule* source)
     {
-        szm((mzIDispatchC*)a, (mzIDispatchC*)source);
+        CopyDispatch((mzIDispatchC*)a, (mzIDispatchC*)source);
         return a;
     }
 
@@ -261,7 +261,7 @@ internal unsafe partial class Module1
 
     internal static void ReleaseCadProgress(global::ZalroRioCadXchg.cadProgressC* a)
     {
-        szn((mzIDispatchC*)a);
+        ReleaseDispatch((mzIDispatchC*)a);
     }
 
     [SecuritySafeCritical]
@@ -955,15 +955,15 @@ internal unsafe partial class Module1
 
     internal static global::VeldaLor.vbsProxyModule* AssignVbsProxyModuleFromUnknown(global::VeldaLor.vbsProxyModule* a, dg* iunk)
     {
-        // The source is passed as an mzComPtrC rather than an mzIDispatchC, which selects the szm
+        // The source is passed as an mzComPtrC rather than an mzIDispatchC, which selects the CopyDispatch
         // overload taking the generic COM wrapper.
-        szm((mzIDispatchC*)a, (mzComPtrC*)iunk);
+        CopyDispatch((mzIDispatchC*)a, (mzComPtrC*)iunk);
         return a;
     }
 
     internal static global::VeldaLor.DictionaryObj* AssignDictionaryObjFromUnknown(global::VeldaLor.DictionaryObj* a, dg* iunk)
     {
-        szm((mzIDispatchC*)a, (mzComPtrC*)iunk);
+        CopyDispatch((mzIDispatchC*)a, (mzComPtrC*)iunk);
         return a;
     }
 

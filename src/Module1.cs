@@ -22,7 +22,7 @@ internal partial class Module1
         }
         else
         {
-          Module1.zhx(_Ptr, _Val);
+          Module1.CopyCommandDesc(_Ptr, _Val);
           flag = true;
         }
       }
@@ -49,7 +49,7 @@ internal partial class Module1
         }
         else
         {
-          Module1.zhx(_Ptr, _Val);
+          Module1.CopyCommandDesc(_Ptr, _Val);
           flag = true;
         }
       }
@@ -104,12 +104,12 @@ internal partial class Module1
     {
       // List-type wrappers share one container disposer, and key containers below share another.
       // The cast must match the layout family of the object.
-      Module1.pdp((metaObjListContainerC*)_THIS);
+      Module1.ReleaseListContainer((metaObjListContainerC*)_THIS);
     }
 
     internal static unsafe void DisposeListContainerHandle(Block144CD* _THIS)
     {
-      Module1.pdp((metaObjListContainerC*)_THIS);
+      Module1.ReleaseListContainer((metaObjListContainerC*)_THIS);
     }
 
     /// <summary>
@@ -118,28 +118,28 @@ internal partial class Module1
     /// </summary>
     internal static unsafe metaObjPoint2dC* SetPoint2dValue(metaObjPoint2dC* _THIS, double v)
     {
-      Module1.pvl((Block144CD*)_THIS, v);
+      Module1.SetDoubleValue((Block144CD*)_THIS, v);
       return _THIS;
     }
 
     internal static unsafe void DisposePoint2dObject(metaObjPoint2dC* _THIS)
     {
-      Module1.pdp((metaObjListContainerC*)_THIS);
+      Module1.ReleaseListContainer((metaObjListContainerC*)_THIS);
     }
 
     internal static unsafe void DisposePoint2dValue(mObjPoint2dC* _THIS)
     {
-      Module1.pdp((metaObjListContainerC*)_THIS);
+      Module1.ReleaseListContainer((metaObjListContainerC*)_THIS);
     }
 
     internal static unsafe void DisposePoint2dListContainer(metaObjListPoint2dContainerC* _THIS)
     {
-      Module1.owy((metaObjKeyContainerC*)_THIS);
+      Module1.ReleaseKeyContainer((metaObjKeyContainerC*)_THIS);
     }
 
     internal static unsafe void DisposePoint2dKeys(Block144BH* _THIS)
     {
-      Module1.owy((metaObjKeyContainerC*)_THIS);
+      Module1.ReleaseKeyContainer((metaObjKeyContainerC*)_THIS);
     }
 
     internal static unsafe void ReleaseShapeBase2d(mBaseShape2dC* _THIS)
@@ -150,12 +150,12 @@ internal partial class Module1
 
     internal static unsafe void DisposeShapeList2d(mBaseShapes2dC* _THIS)
     {
-      Module1.pdp((metaObjListContainerC*)_THIS);
+      Module1.ReleaseListContainer((metaObjListContainerC*)_THIS);
     }
 
     internal static unsafe void DisposeShapeListHandle(Block144BY* _THIS)
     {
-      Module1.pdp((metaObjListContainerC*)_THIS);
+      Module1.ReleaseListContainer((metaObjListContainerC*)_THIS);
     }
 
     internal static unsafe void ReleaseCircleBase2d(mBaseCircle2dC* _THIS)
@@ -198,27 +198,27 @@ internal partial class Module1
 
     internal static unsafe void DisposeDrawingFigure(m2dFigureC* _THIS)
     {
-      Module1.oyw((m2dDocumentC*)_THIS);
+      Module1.ReleaseDocument2d((m2dDocumentC*)_THIS);
     }
 
     internal static unsafe void DisposeDrawingItems(m2dDrawingItemsC* _THIS)
     {
-      Module1.owy((metaObjKeyContainerC*)_THIS);
+      Module1.ReleaseKeyContainer((metaObjKeyContainerC*)_THIS);
     }
 
     internal static unsafe void DisposeDrawingItemsHandle(Block144H* _THIS)
     {
-      Module1.owy((metaObjKeyContainerC*)_THIS);
+      Module1.ReleaseKeyContainer((metaObjKeyContainerC*)_THIS);
     }
 
     internal static unsafe void DisposeDrawing(m2dDrawingC* _THIS)
     {
-      Module1.oyw((m2dDocumentC*)_THIS);
+      Module1.ReleaseDocument2d((m2dDocumentC*)_THIS);
     }
 
     internal static unsafe void DisposeGraphicsList(GraphicsList* _THIS)
     {
-      Module1.pug((GraphicsHandle*)_THIS);
+      Module1.ReleaseGraphicsHandle((GraphicsHandle*)_THIS);
     }
 
     internal static unsafe DrawingContext GetDrawingContext(NativeBlockOne* _THIS)
@@ -337,7 +337,7 @@ internal partial class Module1
 
     internal static unsafe void DisposeParamDocument(m3dParamDocumentC* _THIS)
     {
-      Module1.oyg((m3dDocumentC*)_THIS);
+      Module1.ReleaseDocument3d((m3dDocumentC*)_THIS);
     }
 
     internal static unsafe void ReleaseParamEntity(m3dParamEntityC* _THIS)
@@ -475,17 +475,17 @@ internal partial class Module1
     internal static unsafe void CopyMatrixValues(metaObjMatrix4x4C* _THIS, WideDoubleBlock* vec)
     {
       // Copies exactly 16 doubles, a 4 by 4 matrix, so vec must hold at least that many.
-      Module1.qcj((Block144CD*)_THIS, (double*)vec, 16);
+      Module1.CopyDoubleValues((Block144CD*)_THIS, (double*)vec, 16);
     }
 
     internal static unsafe void DisposeMatrix4x4Object(metaObjMatrix4x4C* _THIS)
     {
-      Module1.pdp((metaObjListContainerC*)_THIS);
+      Module1.ReleaseListContainer((metaObjListContainerC*)_THIS);
     }
 
     internal static unsafe void DisposeMatrix4x4Value(mObjMatrix4x4C* _THIS)
     {
-      Module1.pdp((metaObjListContainerC*)_THIS);
+      Module1.ReleaseListContainer((metaObjListContainerC*)_THIS);
     }
 
     internal static unsafe void ReleaseGeomRepresentation(mGeomRepresentationC* _THIS)
@@ -500,12 +500,12 @@ internal partial class Module1
 
     internal static unsafe void DisposeGeomRepresentations(mGeomRepresentationsC* _THIS)
     {
-      Module1.pdp((metaObjListContainerC*)_THIS);
+      Module1.ReleaseListContainer((metaObjListContainerC*)_THIS);
     }
 
     internal static unsafe void DisposeGeomRepList(Block144CA* _THIS)
     {
-      Module1.pdp((metaObjListContainerC*)_THIS);
+      Module1.ReleaseListContainer((metaObjListContainerC*)_THIS);
     }
 
     internal static unsafe void ReleaseFeatureGeneric(m3dFeatGenC* _THIS)
@@ -515,12 +515,12 @@ internal partial class Module1
 
     internal static unsafe void DisposeEntityList(Block144BW* _THIS)
     {
-      Module1.pdp((metaObjListContainerC*)_THIS);
+      Module1.ReleaseListContainer((metaObjListContainerC*)_THIS);
     }
 
     internal static unsafe void DisposePartItems(m3dPartItemsC* _THIS)
     {
-      Module1.pzt((m3dFeatureBaseCollectionC*)_THIS);
+      Module1.ReleaseFeatureCollection((m3dFeatureBaseCollectionC*)_THIS);
     }
 
     internal static unsafe void ReleaseDocumentContainer(m3dDocumentContainerC* _THIS)
@@ -530,7 +530,7 @@ internal partial class Module1
 
     internal static unsafe void DisposePart3d(m3dPartC* _THIS)
     {
-      Module1.oyg((m3dDocumentC*)_THIS);
+      Module1.ReleaseDocument3d((m3dDocumentC*)_THIS);
     }
 
     internal static unsafe void ReleaseMember3d(m3dMemberC* _THIS)
@@ -540,12 +540,12 @@ internal partial class Module1
 
     internal static unsafe void DisposeKeyList(Block144T* _THIS)
     {
-      Module1.owy((metaObjKeyContainerC*)_THIS);
+      Module1.ReleaseKeyContainer((metaObjKeyContainerC*)_THIS);
     }
 
     internal static unsafe void DisposeAssembly3d(Assembly3d* _THIS)
     {
-      Module1.oyg((m3dDocumentC*)_THIS);
+      Module1.ReleaseDocument3d((m3dDocumentC*)_THIS);
     }
 
     internal static unsafe StaticDocumentContext GetStaticDocumentContext(NativeBlockThree* _THIS)
@@ -667,7 +667,7 @@ internal partial class Module1
 
     internal static unsafe void DisposeExprList(Block144AS* _THIS)
     {
-      Module1.owy((metaObjKeyContainerC*)_THIS);
+      Module1.ReleaseKeyContainer((metaObjKeyContainerC*)_THIS);
     }
 
     internal static unsafe void ReleasePartExpr(m3dPartExprC* _THIS)
@@ -677,7 +677,7 @@ internal partial class Module1
 
     internal static unsafe void DisposeStringListContainer(metaObjListStrContainerC* _THIS)
     {
-      Module1.pdp((metaObjListContainerC*)_THIS);
+      Module1.ReleaseListContainer((metaObjListContainerC*)_THIS);
     }
 
     internal static unsafe void ReleaseExtAttrBase(mExtAttrBaseC* _THIS)
@@ -692,12 +692,12 @@ internal partial class Module1
 
     internal static unsafe void DisposeExtAttrList(mExtAttrListC* _THIS)
     {
-      Module1.pdp((metaObjListContainerC*)_THIS);
+      Module1.ReleaseListContainer((metaObjListContainerC*)_THIS);
     }
 
     internal static unsafe void DisposeExtAttrContainer(Block144BZ* _THIS)
     {
-      Module1.pdp((metaObjListContainerC*)_THIS);
+      Module1.ReleaseListContainer((metaObjListContainerC*)_THIS);
     }
 
     internal static unsafe void ReleaseShapeBase3d(m3dShapeBaseC* _THIS)
@@ -707,12 +707,12 @@ internal partial class Module1
 
     internal static unsafe void ReleaseCenterLine3d(m3dCenterLineC* _THIS)
     {
-      Module1.qfj((m3dLineC*)_THIS);
+      Module1.ReleaseLine3d((m3dLineC*)_THIS);
     }
 
     internal static unsafe void DisposePartExprDependVars(m3dPartEpxrRefDependVarsC* _THIS)
     {
-      Module1.pdp((metaObjListContainerC*)_THIS);
+      Module1.ReleaseListContainer((metaObjListContainerC*)_THIS);
     }
 
     internal static unsafe void ReleaseFeatureCut(m3dFeatCutC* _THIS)
@@ -738,28 +738,28 @@ internal partial class Module1
     internal static unsafe void CopyPoint3dValues(metaObjPoint3dC* _THIS, DoubleBlockLarge* vec)
     {
       // Copies exactly 3 doubles, x, y and z, so vec must hold at least 3.
-      Module1.qcj((Block144CD*)_THIS, (double*)vec, 3);
+      Module1.CopyDoubleValues((Block144CD*)_THIS, (double*)vec, 3);
     }
 
     internal static unsafe metaObjPoint3dC* SetPoint3dValue(metaObjPoint3dC* _THIS, double v)
     {
-      Module1.pvl((Block144CD*)_THIS, v);
+      Module1.SetDoubleValue((Block144CD*)_THIS, v);
       return _THIS;
     }
 
     internal static unsafe void DisposePoint3dObject(metaObjPoint3dC* _THIS)
     {
-      Module1.pdp((metaObjListContainerC*)_THIS);
+      Module1.ReleaseListContainer((metaObjListContainerC*)_THIS);
     }
 
     internal static unsafe void DisposePoint3dValue(mObjPoint3dC* _THIS)
     {
-      Module1.pdp((metaObjListContainerC*)_THIS);
+      Module1.ReleaseListContainer((metaObjListContainerC*)_THIS);
     }
 
     internal static unsafe void DisposeVector3dValue(mObjVec3dC* _THIS)
     {
-      Module1.pdp((metaObjListContainerC*)_THIS);
+      Module1.ReleaseListContainer((metaObjListContainerC*)_THIS);
     }
 
     internal static unsafe void ReleaseGeomRepAltContent(mGeomRepAltFormatContentC* _THIS)
@@ -794,7 +794,7 @@ internal partial class Module1
 
     internal static unsafe void DisposeRCPropertyList(Block144CC* _THIS)
     {
-      Module1.pdp((metaObjListContainerC*)_THIS);
+      Module1.ReleaseListContainer((metaObjListContainerC*)_THIS);
     }
 
     internal static unsafe void ReleaseRCDoubleProperty(mRCClassInstanceDoublePropertyC* _THIS)
@@ -804,7 +804,7 @@ internal partial class Module1
 
     internal static unsafe void DisposeRCInstanceProperties(mRCClassInstancePropertiesC* _THIS)
     {
-      Module1.qja((mRCClassInstancePropertyListBaseC*)_THIS);
+      Module1.ReleaseRCPropertyList((mRCClassInstancePropertyListBaseC*)_THIS);
     }
 
     internal static unsafe void ReleaseRCInstance(mRCClassInstanceC* _THIS)
@@ -822,22 +822,22 @@ internal partial class Module1
 
     internal static unsafe void DisposeEeList(Block144BT* _THIS)
     {
-      Module1.pdp((metaObjListContainerC*)_THIS);
+      Module1.ReleaseListContainer((metaObjListContainerC*)_THIS);
     }
 
     internal static unsafe void ReleaseAnnotationSetFace(m3dAnnotationSetFaceC* _THIS)
     {
-      Module1.qkd((m3dAnnotationSetC*)_THIS);
+      Module1.ReleaseAnnotationSet((m3dAnnotationSetC*)_THIS);
     }
 
     internal static unsafe void DisposeEfList(Block144BU* _THIS)
     {
-      Module1.pdp((metaObjListContainerC*)_THIS);
+      Module1.ReleaseListContainer((metaObjListContainerC*)_THIS);
     }
 
     internal static unsafe void DisposePwHandle(PwHandle* _THIS)
     {
-      Module1.qlc((AzaList*)_THIS);
+      Module1.ReleaseAzaList((AzaList*)_THIS);
     }
 
     /// <summary>
@@ -856,17 +856,17 @@ internal partial class Module1
 
     internal static unsafe void ReleaseLoop3d(m3dLoopC* _THIS)
     {
-      Module1.qmm((m3dShapesC*)_THIS);
+      Module1.ReleaseShapes3d((m3dShapesC*)_THIS);
     }
 
     internal static unsafe void DisposeElKeys(Block144S* _THIS)
     {
-      Module1.owy((metaObjKeyContainerC*)_THIS);
+      Module1.ReleaseKeyContainer((metaObjKeyContainerC*)_THIS);
     }
 
     internal static unsafe void DisposeSweepSketchList(m3dFeatSweepSketchListC* _THIS)
     {
-      Module1.pdp((metaObjListContainerC*)_THIS);
+      Module1.ReleaseListContainer((metaObjListContainerC*)_THIS);
     }
 
     internal static unsafe void ReleaseFeatureSweep(m3dFeatSweepC* _THIS)
@@ -891,12 +891,12 @@ internal partial class Module1
 
     internal static unsafe void DisposeClassifyVarList(mDocClassifyVarListC* _THIS)
     {
-      Module1.owy((metaObjKeyContainerC*)_THIS);
+      Module1.ReleaseKeyContainer((metaObjKeyContainerC*)_THIS);
     }
 
     internal static unsafe void DisposeClassifyVarKeys(Block144AY* _THIS)
     {
-      Module1.owy((metaObjKeyContainerC*)_THIS);
+      Module1.ReleaseKeyContainer((metaObjKeyContainerC*)_THIS);
     }
 
     internal static unsafe void ReleaseClassifyIdInfo(mDocClassifyIdInfoC* _THIS)
@@ -906,12 +906,12 @@ internal partial class Module1
 
     internal static unsafe void DisposeClassifyIdList(mDocClassifyIdListC* _THIS)
     {
-      Module1.owy((metaObjKeyContainerC*)_THIS);
+      Module1.ReleaseKeyContainer((metaObjKeyContainerC*)_THIS);
     }
 
     internal static unsafe void DisposeClassifyIdKeys(Block144AW* _THIS)
     {
-      Module1.owy((metaObjKeyContainerC*)_THIS);
+      Module1.ReleaseKeyContainer((metaObjKeyContainerC*)_THIS);
     }
 
     internal static unsafe void ReleaseClassifyInfo(mDocClassifyInfoC* _THIS)
@@ -921,12 +921,12 @@ internal partial class Module1
 
     internal static unsafe void DisposeClassifyList(mDocClassifyListC* _THIS)
     {
-      Module1.owy((metaObjKeyContainerC*)_THIS);
+      Module1.ReleaseKeyContainer((metaObjKeyContainerC*)_THIS);
     }
 
     internal static unsafe void DisposeClassifyKeys(Block144AX* _THIS)
     {
-      Module1.owy((metaObjKeyContainerC*)_THIS);
+      Module1.ReleaseKeyContainer((metaObjKeyContainerC*)_THIS);
     }
 
     internal static unsafe void ReleaseDocumentAttr(mDocumentAttrC* _THIS)
@@ -941,17 +941,17 @@ internal partial class Module1
 
     internal static unsafe void DisposeCreationOptionMap(mDocumentCreationOptionAttrMapC* _THIS)
     {
-      Module1.owy((metaObjKeyContainerC*)_THIS);
+      Module1.ReleaseKeyContainer((metaObjKeyContainerC*)_THIS);
     }
 
     internal static unsafe void DisposeCreationOptionMapKeys(Block144B* _THIS)
     {
-      Module1.owy((metaObjKeyContainerC*)_THIS);
+      Module1.ReleaseKeyContainer((metaObjKeyContainerC*)_THIS);
     }
 
     internal static unsafe void DisposeCreationOptionKeys(Block144BO* _THIS)
     {
-      Module1.owy((metaObjKeyContainerC*)_THIS);
+      Module1.ReleaseKeyContainer((metaObjKeyContainerC*)_THIS);
     }
 
     internal static unsafe void ReleaseAnnotationPoint(m3dAnnotationPointC* _THIS)
@@ -966,7 +966,7 @@ internal partial class Module1
 
     internal static unsafe void DisposeEpKeys(Block144P* _THIS)
     {
-      Module1.owy((metaObjKeyContainerC*)_THIS);
+      Module1.ReleaseKeyContainer((metaObjKeyContainerC*)_THIS);
     }
 
     /// <summary>
@@ -974,7 +974,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ReleaseColorRGB(m3dColorRGBC* _THIS)
     {
-      Module1.pdp((metaObjListContainerC*)_THIS);
+      Module1.ReleaseListContainer((metaObjListContainerC*)_THIS);
     }
 
     internal static unsafe void ReleaseMaterial3d(m3dMaterialC* _THIS)

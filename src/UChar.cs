@@ -8,6 +8,6 @@ internal unsafe struct UChar {
 
 	[System.Runtime.CompilerServices.SpecialName()]
 	public static void CopyConstruct(UChar* destination, UChar* source) {
-		Module1.ConcatUChar(destination, source);
+		Module1.CopyUChar(destination, source);
 	}
 }

@@ -8,12 +8,12 @@ internal unsafe struct mzComVariantArrayC {
 
 	[System.Runtime.CompilerServices.SpecialName()]
 	public static void CopyConstruct(mzComVariantArrayC* destination, mzComVariantArrayC* source) {
-		Module1.zio(destination, source);
+		Module1.CopyVariantArray(destination, source);
 	}
 
 	[System.Runtime.CompilerServices.SpecialName()]
 	public static void Destruct(mzComVariantArrayC* target) {
-		Module1.szg(target);
+		Module1.ReleaseVariantArray(target);
 	}
 }
 
@@ -47,7 +47,7 @@ internal unsafe struct mDocumentCreationOptionsC {
 
 	[System.Runtime.CompilerServices.SpecialName()]
 	public static void CopyConstruct(mDocumentCreationOptionsC* destination, mDocumentCreationOptionsC* source) {
-		Module1.oxk(destination, source, 1);
+		Module1.CopyCreationOptions(destination, source, 1);
 	}
 }
 
@@ -61,7 +61,7 @@ public unsafe struct m3dFeatRotateC {
 
 	[System.Runtime.CompilerServices.SpecialName()]
 	public static void CopyConstruct(m3dFeatRotateC* destination, m3dFeatRotateC* source) {
-		Module1.qdb(destination, source, 1);
+		Module1.CopyFeatureRotate(destination, source, 1);
 	}
 }
 
@@ -75,7 +75,7 @@ public unsafe struct m3dFeatExtrudeC {
 
 	[System.Runtime.CompilerServices.SpecialName()]
 	public static void CopyConstruct(m3dFeatExtrudeC* destination, m3dFeatExtrudeC* source) {
-		Module1.qdf(destination, source, 1);
+		Module1.CopyFeatureExtrude(destination, source, 1);
 	}
 }
 
@@ -89,7 +89,7 @@ public unsafe struct m3dDocumentC {
 
 	[System.Runtime.CompilerServices.SpecialName()]
 	public static void CopyConstruct(m3dDocumentC* destination, m3dDocumentC* source) {
-		Module1.oyd(destination, source, 1);
+		Module1.CopyDocument3d(destination, source, 1);
 	}
 }
 
@@ -103,11 +103,11 @@ internal unsafe struct mzIDispatchC {
 
 	[System.Runtime.CompilerServices.SpecialName()]
 	public static void CopyConstruct(mzIDispatchC* destination, mzIDispatchC* source) {
-		Module1.szm(destination, source);
+		Module1.CopyDispatch(destination, source);
 	}
 
 	[System.Runtime.CompilerServices.SpecialName()]
 	public static void Destruct(mzIDispatchC* target) {
-		Module1.szn(target);
+		Module1.ReleaseDispatch(target);
 	}
 }

@@ -9,7 +9,7 @@ public unsafe struct mzComStringC {
 
 	[System.Runtime.CompilerServices.SpecialName()]
 	public static void CopyConstruct(mzComStringC* destination, mzComStringC* source) {
-		Module1.syu(destination, source);
+		Module1.CopyString(destination, source);
 	}
 
 	[System.Runtime.CompilerServices.SpecialName()]
@@ -28,11 +28,11 @@ public unsafe struct mzComVariantC {
 
 	[System.Runtime.CompilerServices.SpecialName()]
 	public static void CopyConstruct(mzComVariantC* destination, mzComVariantC* source) {
-		Module1.szi(destination, source);
+		Module1.CopyVariant(destination, source);
 	}
 
 	[System.Runtime.CompilerServices.SpecialName()]
 	public static void Destruct(mzComVariantC* target) {
-		Module1.szk(target);
+		Module1.ReleaseVariant(target);
 	}
 }

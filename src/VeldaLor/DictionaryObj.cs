@@ -10,12 +10,12 @@ namespace VeldaLor {
 
 		[System.Runtime.CompilerServices.SpecialName()]
 		public static void CopyConstruct(DictionaryObj* destination, DictionaryObj* source) {
-			Module1.szm((mzIDispatchC*)destination, (mzIDispatchC*)source);
+			Module1.CopyDispatch((mzIDispatchC*)destination, (mzIDispatchC*)source);
 		}
 
 		[System.Runtime.CompilerServices.SpecialName()]
 		public static void Destruct(DictionaryObj* target) {
-			Module1.szn((mzIDispatchC*)target);
+			Module1.ReleaseDispatch((mzIDispatchC*)target);
 		}
 	}
 }

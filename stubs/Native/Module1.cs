@@ -27,7 +27,7 @@ internal partial class Module1
 
 	internal static unsafe int PostMessageW(HWND__* window, uint message, ulong wParam, long lParam) => 0;
 
-	internal static unsafe metaReaderC* thu(metaReaderC* reader) => reader;
+	internal static unsafe metaReaderC* CreateMetaReader(metaReaderC* reader) => reader;
 
 	internal static unsafe GuiZalroRioCadCommAdapter* CreateCommAdapter(GuiZalroRioCadCommAdapter* adapter) => adapter;
 
@@ -43,21 +43,21 @@ internal partial class Module1
 
 	private static unsafe void Copy(void* destination, void* source, int size) => Buffer.MemoryCopy(source, destination, size, size);
 
-	internal static unsafe void zio(mzComVariantArrayC* destination, mzComVariantArrayC* source) => Copy(destination, source, 8);
-	internal static unsafe void szg(mzComVariantArrayC* target) => *(long*)target = 0;
-	internal static unsafe void oxk(mDocumentCreationOptionsC* destination, mDocumentCreationOptionsC* source, int flags) => Copy(destination, source, 32);
-	internal static unsafe void qdb(m3dFeatRotateC* destination, m3dFeatRotateC* source, int flags) => Copy(destination, source, 40);
-	internal static unsafe void qdf(m3dFeatExtrudeC* destination, m3dFeatExtrudeC* source, int flags) => Copy(destination, source, 40);
-	internal static unsafe void oyd(m3dDocumentC* destination, m3dDocumentC* source, int flags) => Copy(destination, source, 48);
-	internal static unsafe void szm(mzIDispatchC* destination, mzIDispatchC* source) => Copy(destination, source, 8);
-	internal static unsafe void szn(mzIDispatchC* target) => *(long*)target = 0;
-	internal static unsafe void syu(mzComStringC* destination, mzComStringC* source) => Copy(destination, source, 8);
+	internal static unsafe void CopyVariantArray(mzComVariantArrayC* destination, mzComVariantArrayC* source) => Copy(destination, source, 8);
+	internal static unsafe void ReleaseVariantArray(mzComVariantArrayC* target) => *(long*)target = 0;
+	internal static unsafe void CopyCreationOptions(mDocumentCreationOptionsC* destination, mDocumentCreationOptionsC* source, int flags) => Copy(destination, source, 32);
+	internal static unsafe void CopyFeatureRotate(m3dFeatRotateC* destination, m3dFeatRotateC* source, int flags) => Copy(destination, source, 40);
+	internal static unsafe void CopyFeatureExtrude(m3dFeatExtrudeC* destination, m3dFeatExtrudeC* source, int flags) => Copy(destination, source, 40);
+	internal static unsafe void CopyDocument3d(m3dDocumentC* destination, m3dDocumentC* source, int flags) => Copy(destination, source, 48);
+	internal static unsafe void CopyDispatch(mzIDispatchC* destination, mzIDispatchC* source) => Copy(destination, source, 8);
+	internal static unsafe void ReleaseDispatch(mzIDispatchC* target) => *(long*)target = 0;
+	internal static unsafe void CopyString(mzComStringC* destination, mzComStringC* source) => Copy(destination, source, 8);
 	internal static unsafe void ReleaseString(mzComStringC* target) => *(long*)target = 0;
-	internal static unsafe void szi(mzComVariantC* destination, mzComVariantC* source) => Copy(destination, source, 8);
-	internal static unsafe void szk(mzComVariantC* target) => *(long*)target = 0;
+	internal static unsafe void CopyVariant(mzComVariantC* destination, mzComVariantC* source) => Copy(destination, source, 8);
+	internal static unsafe void ReleaseVariant(mzComVariantC* target) => *(long*)target = 0;
 	internal static unsafe void CopyHandle(NativeHandleRef* destination, NativeHandleRef* source) => Copy(destination, source, 8);
 	internal static unsafe void FreeHandle(NativeHandleRef* target) => *(long*)target = 0;
-	internal static unsafe void ConcatUChar(UChar* destination, UChar* source) => Copy(destination, source, 2);
+	internal static unsafe void CopyUChar(UChar* destination, UChar* source) => Copy(destination, source, 2);
 	internal static unsafe void __ExceptionPtrCopy(void* destination, void* source) => Copy(destination, source, 16);
 	internal static unsafe void __ExceptionPtrDestroy(void* target) { ((long*)target)[0] = 0; ((long*)target)[1] = 0; }
 }
