@@ -562,7 +562,7 @@ internal unsafe partial class Module1
         return a;
     }
 
-    internal static void RegisterExitHandler2()
+    internal static void RegisterExitHandler()
     {
         // The static function rhd is registered to run at process exit through _atexit_m. A second
         // call registers it again.

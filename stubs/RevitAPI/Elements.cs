@@ -1,9 +1,5 @@
-// Stand-in for Revit's API: views, planes, references, materials and the family-editor forms. Plain holders
-// of what they are given; the stand-in computes no real solids.
+// Stand-in for Revit's API: views, planes, references and materials. Plain holders of what they are given.
 using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Linq;
 
 namespace Autodesk.Revit.DB
 {

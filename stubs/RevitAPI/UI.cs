@@ -1,9 +1,8 @@
-// Stand-in for Revit's API (RevitAPIUI.dll): the UI applications, the ribbon, external commands and events,
-// task dialogs and element picking. What Revit draws on screen is written to the console instead.
+// Stand-in for Revit's API (RevitAPIUI.dll): the add-in interfaces, external commands and events, and task
+// dialogs. What Revit draws on screen is written to the console instead.
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Autodesk.Revit.ApplicationServices;
 using Autodesk.Revit.DB;
 
 namespace Autodesk.Revit.Attributes

@@ -1,5 +1,5 @@
-// Stand-in for Revit's API (RevitAPIUI.dll): the two UI application objects, the ribbon and the active
-// document. Revit is the only one that creates them; the host stand-in does here.
+// Stand-in for Revit's API (RevitAPIUI.dll): the two UI application objects, the ribbon, the active
+// document and element picking. Revit is the only one that creates them; the host stand-in does here.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -15,7 +15,6 @@ namespace Autodesk.Revit.UI
 		internal readonly List<Tuple<string, RibbonPanel>> panels = new List<Tuple<string, RibbonPanel>>();
 		public UIControlledApplication(UIApplication ui) { this.ui = ui; }
 		public ControlledApplication ControlledApplication => ui.Application.ControlledApplication;
-		internal UIApplication UIApplication => ui;
 		public IEnumerable<string> RibbonTabs => tabs;
 
 		public void CreateRibbonTab(string tabName)

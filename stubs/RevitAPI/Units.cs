@@ -36,7 +36,7 @@ namespace Autodesk.Revit.DB
 		internal static object DefaultOf(StorageType s) => s == StorageType.String ? string.Empty : s == StorageType.Integer ? 0 : s == StorageType.Double ? (object)0.0 : ElementId.InvalidElementId;
 
 		/// <summary>The shared parameter file's type names (LENGTH, YESNO, ...) as ParameterType names.</summary>
-		internal static string TypeName(string fileName) => fileName.Replace("_", string.Empty);
+		internal static string TypeName(string fileTypeName) => fileTypeName.Replace("_", string.Empty);
 
 		internal static double Factor(ParameterType type, string unit)
 		{
