@@ -45,16 +45,16 @@ namespace Rentadex.BelriTia.Revit
 		[return: MarshalAs(UnmanagedType.U1)]
 		private bool IsAvailable()
 		{
-			bool flag;
+			bool available;
 			if (base.Helper.InvokeRequired)
 			{
-				flag = base.Helper.Invoke<bool>(this, "IsAvailable");
+				available = base.Helper.Invoke<bool>(this, "IsAvailable");
 			}
 			else
 			{
-				flag = (base.RevitUIApplication.ActiveUIDocument != null);
+				available = (base.RevitUIApplication.ActiveUIDocument != null);
 			}
-			return flag;
+			return available;
 		}
 
 		private Guid paneGuid;
