@@ -40,14 +40,7 @@ namespace Rentadex.BelriTia.Revit {
         /// naming the key and the raw value.
         /// </summary>
         public static int GetParamPartIntOption(m3dParamPartC* metaObject, string key, int defaultValue) {
-			string value_ = String.Empty;
-			try {
-                value_ = GetStringCreationOption(((m3dParamModelC*)(metaObject)), key, defaultValue.ToString(CultureInfo.InvariantCulture));
-				return
-					Int32.Parse(value_, CultureInfo.InvariantCulture);
-			} catch (Exception e) {
-				throw new Exception(String.Format("CreationOption Error. \nKey: {0}, \nType: System.Int32, \nValue: {1}", key, value_), e);
-			}
+            return ParseIntOption(key, () => GetStringCreationOption(((m3dParamModelC*)(metaObject)), key, defaultValue.ToString(CultureInfo.InvariantCulture)));
 		}
 
 		/// <summary>
@@ -93,6 +86,7 @@ namespace Rentadex.BelriTia.Revit {
         }
 
         private static int ParseIntOption(string key, Func<string> read) {
+			// Starts empty, so the error message shows an empty value when the read itself fails.
 			string value_ = String.Empty;
 			try {
                 value_ = read();

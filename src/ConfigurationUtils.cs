@@ -117,14 +117,7 @@ namespace Rentadex.BelriTia.Revit {
         /// Any read or parse failure is rethrown wrapped, with the key and raw text in the message.
         /// </summary>
         public static int GetDocumentIntOption(mDocumentC* metaObject, string key, int defaultValue) {
-            // Starts empty, so the error message shows an empty value when the read itself fails.
-            string value_ = String.Empty;
-            try {
-                value_ = GetStringCreationOption(metaObject, key, defaultValue.ToString(CultureInfo.InvariantCulture));
-                return Int32.Parse(value_, CultureInfo.InvariantCulture);
-            } catch (Exception e) {
-                throw new Exception(String.Format("CreationOption Error. \nKey: {0}, \nType: System.Int32, \nValue: {1}", key, value_), e);
-            }
+            return ParseIntOption(key, () => GetStringCreationOption(metaObject, key, defaultValue.ToString(CultureInfo.InvariantCulture)));
         }
     }
 } // namespace
