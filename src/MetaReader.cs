@@ -22,8 +22,8 @@ namespace Rentadex.BelriTia.Revit
 				}
 				else
 				{
-					constructed = true;
 					MetaReader.impl = null;
+					constructed = true;
 				}
 			}
 			finally
